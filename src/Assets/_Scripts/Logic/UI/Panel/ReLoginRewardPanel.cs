@@ -1,0 +1,293 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+/// <summary>
+/// 重新登录奖励面板
+/// </summary>
+public class ReLoginRewardPanel : Panel
+{
+    private GameObject m_CloseBtn;
+    private GameObject m_GoldInfoGo;
+    private GameObject m_ExpInfoGo;
+    private GameObject m_ResearchInfoGo;
+    private AdvancedText m_GoldValueText;
+    private AdvancedText m_ResearchValueText;
+
+    private GameObject m_VideoBtnGo;
+    private GameObject m_PayBtnGo;
+    private GameObject m_LoadingGo;
+    private GameObject m_VideoImageGo;
+    private GameObject m_GetRewardTextGo;
+
+    private Text m_DescText;
+    private Text m_FreeDescText;
+    private Text m_PayDescText;
+    private float m_PassTime;//挂机时长
+
+    private float m_Factor = 1f;//效果倍数
+
+    /// <summary>
+    /// 初始化
+    /// </summary>
+    public override void Init(System.Type uiType)
+    {
+        base.Init(uiType);
+        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
+        m_GoldInfoGo = opLogicBase.GetGameObject("Gold");
+        m_ExpInfoGo = opLogicBase.GetGameObject("Exp");
+        m_ResearchInfoGo = opLogicBase.GetGameObject("Research");
+        m_GoldValueText = opLogicBase.GetComponent<AdvancedText>("GoldValueText");
+        m_ResearchValueText = opLogicBase.GetComponent<AdvancedText>("ResearchValueText");
+
+        m_DescText = opLogicBase.GetComponent<Text>("DescText");
+        m_FreeDescText = opLogicBase.GetComponent<Text>("FreeDescText");//免费信息
+        m_PayDescText = opLogicBase.GetComponent<Text>("PayDescText");//付费信息
+
+        m_VideoBtnGo = opLogicBase.GetGameObject("VideoBtn");
+        m_PayBtnGo = opLogicBase.GetGameObject("PayBtn");
+        m_LoadingGo = opLogicBase.GetGameObject("LoadingGo");
+        m_VideoImageGo = opLogicBase.GetGameObject("VideoImage");
+        m_GetRewardTextGo = opLogicBase.GetGameObject("GetRewardText");
+    }
+
+    /// <summary>
+    /// 打开界面
+    /// </summary>
+    public override void Open(object[] args = null)
+    {
+        if (args != null)
+        {
+            m_PassTime = (float)args[0];//挂机时长
+        }
+
+        base.Open(args);
+        Refresh();
+    }
+
+    /// <summary>
+    /// 刷新界面
+    /// </summary>
+    private void Refresh()
+    {
+        string desc = "";
+        //超出了付费最大，只可以领取最高时
+        if (m_PassTime > Model<UserModel, UserModelEventType>.Instance.GetReLoginMaxTime())
+        {
+            m_PassTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginMaxTime();
+            desc += ">";
+        }
+        int hour = Mathf.FloorToInt(m_PassTime) / 3600;
+        int minute = Mathf.FloorToInt(m_PassTime) % 3600 / 60;
+        if (hour > 0)
+        {
+            desc += hour + LaMgr.GetLa("Common_HourDesc");
+        }
+        if (minute > 0)
+        {
+            desc += minute + LaMgr.GetLa("Common_MinuteDesc");
+        }
+        string desc1 = LaMgr.GetLa("ReLoginRewardPanel_DescText");
+        desc1 = StringUtils.ReplaceStr(desc1, "%time%", desc);
+        m_DescText.text = desc1;
+
+        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        {
+            float freeTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginFreeMaxTime();
+            int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
+            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_CurMaxTimeDesc");
+            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
+            m_FreeDescText.text = desc2;
+            m_PayDescText.enabled = false;
+            m_VideoImageGo.SetActive(false);
+            m_LoadingGo.SetActive(false);
+            m_GetRewardTextGo.SetActive(true);
+            m_PayBtnGo.gameObject.SetActive(false);
+
+            m_Factor = 1;
+        }
+        else if (Model<UserModel, UserModelEventType>.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
+        {
+            //运营补偿，使用运营补偿的倍数
+            m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+
+            float payTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginPayMaxTime();
+            int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
+            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_PayStateDesc");
+            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", m_Factor.ToString());
+            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
+            m_FreeDescText.text = desc2;
+            m_PayDescText.enabled = false;
+            m_VideoImageGo.SetActive(false);
+            m_LoadingGo.SetActive(false);
+            m_GetRewardTextGo.SetActive(true);
+            m_PayBtnGo.gameObject.SetActive(false);
+        }
+        else
+        {
+            float freeTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginFreeMaxTime();
+            int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
+            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_AdMaxTimeDesc");
+            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
+            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor().ToString());
+            m_FreeDescText.text = desc2;
+            m_Factor = 1;
+            if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.Android_CN)
+            {
+                m_PayDescText.enabled = false;
+                m_GetRewardTextGo.SetActive(false);
+                m_PayBtnGo.gameObject.SetActive(false);
+            }
+            else
+            {
+                float payTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginPayMaxTime();
+                int maxHour1 = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
+                string desc21 = LaMgr.GetLa("ReLoginRewardPanel_WantPayDesc");
+                desc21 = StringUtils.ReplaceStr(desc21, "%minhour%", maxHour.ToString());
+                desc21 = StringUtils.ReplaceStr(desc21, "%maxhour%", maxHour1.ToString());
+                desc21 = StringUtils.ReplaceStr(desc21, "%factor%", Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor().ToString());
+                m_PayDescText.text = desc21;
+                m_PayDescText.enabled = true;
+                m_GetRewardTextGo.SetActive(false);
+                m_PayBtnGo.gameObject.SetActive(true);
+            }
+
+            if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+            {
+                m_VideoImageGo.SetActive(true);
+                m_LoadingGo.SetActive(false);
+            }
+            else
+            {
+                //请求广告
+                Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+                m_VideoImageGo.SetActive(false);
+                m_LoadingGo.SetActive(true);
+                Model<AdModel, AdModelEventType>.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+            }
+        }
+
+        RewardList rewardObj = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards();
+        if (rewardObj != null)
+        {
+            m_GoldValueText.text = StringUtils.GetSimpleValue(rewardObj.GetAmount(RewardType.Gold, m_Factor), true, false);
+            m_ResearchValueText.text = StringUtils.GetSimpleValue(rewardObj.GetAmount(RewardType.Research, m_Factor), true, false);
+        }
+        else
+        {
+            m_GoldValueText.text = "0";
+            m_ResearchValueText.text = "0";
+        }
+    }
+
+    /// <summary>
+    /// 广告缓存准备完毕
+    /// </summary>
+    private void VideoCacheCompleteHandler(IEventListener<AdModelEventType> target, object args)
+    {
+        if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+        {
+            m_VideoImageGo.SetActive(true);
+            m_LoadingGo.SetActive(false);
+        }
+        else
+        {
+            m_VideoImageGo.SetActive(false);
+            m_LoadingGo.SetActive(true);
+        }
+    }
+
+    /// <summary>
+    /// 付费信息更新
+    /// </summary>
+    private void PayInfoUpdateHandler(IEventListener<UserModelEventType> target, object args)
+    {
+        Refresh();
+    }
+
+    /// <summary>
+    /// 添加事件
+    /// </summary>
+    protected override void AddEvent()
+    {
+        Model<UserModel, UserModelEventType>.Instance.AddEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
+        UIEventListener.Get(m_VideoBtnGo, "Click_MapDown").onClick = ClickPlayVideoHandler;
+        UIEventListener.Get(m_PayBtnGo, "Click_MapDown").onClick = ClickPayHandler;
+        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
+    }
+
+    protected override void RemoveEvent()
+    {
+        Model<UserModel, UserModelEventType>.Instance.RemoveEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
+        Model<AdModel, AdModelEventType>.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+        UIEventListener.Get(m_VideoBtnGo, "Click_MapDown").onClick = null;
+        UIEventListener.Get(m_PayBtnGo, "Click_MapDown").onClick = null;
+        UIEventListener.Get(m_CloseBtn, "Click_MapDown").onClick = null;
+        base.RemoveEvent();
+    }
+
+    /// <summary>
+    /// 点击付费
+    /// </summary>
+    private void ClickPayHandler(PointerEventData pData)
+    {
+        Singleton<UIManager>.Instance.Open(typeof(PayStorePanel), LayerType.PopPanel);
+    }
+
+    /// <summary>
+    /// 点击视频广告
+    /// </summary>
+    private void ClickPlayVideoHandler(PointerEventData pData)
+    {
+        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        {
+            AdvertisingCallback(true, null);
+            return;
+        }
+        if (!Model<AdModel, AdModelEventType>.Instance.HasCache())
+        {
+            Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+            return;
+        }
+        Model<AdModel, AdModelEventType>.Instance.PlayVideo(AdvertisingCallback, AdStageType.ReLoginReward, null);
+    }
+
+    /// <summary>
+    /// 视频广告播放完毕回调
+    /// </summary>
+    private void AdvertisingCallback(bool result, object args)
+    {
+        if (Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards() != null&& result)
+        {
+            m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+        }
+        CloseClickHandler(null);
+    }
+    /// <summary>
+    /// 关闭点击
+    /// </summary>
+    private void CloseClickHandler(PointerEventData pData)
+    {
+        RewardList tempReward = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards();
+        if (tempReward != null)
+        {
+            //由于运营补偿，领取时需要重新计算奖励
+            if (Model<UserModel, UserModelEventType>.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
+            {
+                m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+            }
+            Model<UserModel, UserModelEventType>.Instance.AddOtherIncomeLog(tempReward.GetAmount(RewardType.Gold, m_Factor));
+            Model<UserModel, UserModelEventType>.Instance.AddOtherResearchRewardLog(tempReward.GetAmount(RewardType.Research, m_Factor));
+            Model<UserModel, UserModelEventType>.Instance.WritReLoginRewards(m_Factor, true);
+        }
+        Singleton<UIManager>.Instance.Close(base.GetType(), false);
+    }
+
+    public override bool IsPauseTime
+    {
+        get
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,172 @@
+using System.Collections.Generic;
+
+public class AdModel : Model<AdModel, AdModelEventType>
+{
+    public override string ModelName
+    {
+        get
+        {
+            return "AdModel";
+        }
+    }
+
+    private AppPlatformType m_PlatformType;
+    private List<IAdProxy> m_Proxys = new List<IAdProxy>();
+    public override void InitModelCacheData()
+    {
+        if (m_Proxys.Count <= 0)
+        {
+            var enumerator = Player.AdProxyConfigLO.Dictionary.GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                if (enumerator.Current.Value.PlatformType == UserModel.Instance.AppPlatformType)
+                {
+                    IAdProxy proxy = Singleton<SystemManager>.Instance.GetInstance(enumerator.Current.Value.Parser) as IAdProxy;
+                    proxy.Init(enumerator.Current.Value);
+                    proxy.AddEventListener(AdProxyEventType.Complete, PlayCompleteEventHandler);
+                    proxy.AddEventListener(AdProxyEventType.Invalid, PlayInvalidEventHandler);
+                    proxy.AddEventListener(AdProxyEventType.Cancel, PlayCancelEventHandler);
+                    proxy.AddEventListener(AdProxyEventType.Cached, CachedEventHandler);
+                    m_Proxys.Add(proxy);
+                }
+            }
+
+            enumerator.Dispose();
+
+            if (m_Proxys.Count > 0)
+            {
+                m_Proxys.Sort();
+            }
+        }
+    }
+
+    public bool HasCache()
+    {
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        {
+            return true;
+        }
+        if (UserModel.Instance.HasPayInfo(PayItemType.SkipAd))
+        {
+            return true;
+        }
+        for (int i = 0; i < m_Proxys.Count; i++)
+        {
+            if (m_Proxys[i].HasCache())
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    public void PreLoadAd()
+    {
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        {
+            return;
+        }
+        if (UserModel.Instance.HasPayInfo(PayItemType.SkipAd))
+        {
+            return;
+        }
+        for (int i = 0; i < m_Proxys.Count; i++)
+        {
+            if (!m_Proxys[i].HasCache())
+            {
+                m_Proxys[i].PreLoadAd();
+            }
+        }
+    }
+
+    public override void SaveCacheData()
+    {
+    }
+
+    private System.Action<bool, object> m_AdvertisingCallback;
+    private object m_AdvertisingArgs;
+    public void PlayVideo(System.Action<bool, object> callback, AdStageType type, object args = null)
+    {
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        {
+            callback?.Invoke(true, args);
+            return;
+        }
+        if (UserModel.Instance.HasPayInfo(PayItemType.SkipAd))
+        {
+            callback?.Invoke(true, args);
+            return;
+        }
+
+        if (IsPlaying())
+        {
+            return;
+        }
+        if (m_Proxys.Count <= 0)
+        {
+            Singleton<LogMgr>.Instance.LogWarning("没有可用的广告代理", ModelName);
+            return;
+        }
+        m_AdvertisingCallback = callback;
+        m_AdvertisingArgs = args;
+
+        IAdProxy selector = null;
+        for (int i = 0; i < m_Proxys.Count; i++)
+        {
+            var item = m_Proxys[i];
+            if (item.HasCache())
+            {
+                selector = item;
+                break;
+            }
+        }
+
+        if (selector != null)
+        {
+            selector.TryToPlayVideo(type);
+        }
+        else
+        {
+            m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+            // 再次发起拉取
+            PreLoadAd();
+        }
+    }
+
+    public bool IsPlaying()
+    {
+        for (int i = 0; i < m_Proxys.Count; i++)
+        {
+            if (m_Proxys[i].IsPlaying)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+    void PlayCompleteEventHandler(IEventListener<AdProxyEventType> target, object args)
+    {
+        Singleton<TimerHeap>.Instance.CallLaterForce(PreLoadAd);
+        m_AdvertisingCallback?.Invoke(true, m_AdvertisingArgs);
+    }
+
+    void PlayInvalidEventHandler(IEventListener<AdProxyEventType> target, object args)
+    {
+        m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+    }
+
+    void PlayCancelEventHandler(IEventListener<AdProxyEventType> target, object args)
+    {
+        m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+    }
+
+    private void CachedEventHandler(IEventListener<AdProxyEventType> target, object args)
+    {
+        DispatchEvent(AdModelEventType.Cached, null);
+    }
+
+    public override void ClearCacheData()
+    {
+        base.ClearCacheData();
+    }
+}

@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+public class ResidentVo : ActorVo
+{
+    public long Home;
+    public SexType Sex;
+
+    [JsonIgnore]
+    public List<string> Logs = new List<string>();
+}

@@ -1,0 +1,9 @@
+public enum PrefabSubFolderName
+{
+    Builds,
+    Actors,
+    ActorSkinRoots,
+    ActorSkinParts,
+    MapTiles,
+    Bullets
+}

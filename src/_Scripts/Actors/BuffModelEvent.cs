@@ -1,0 +1,5 @@
+public enum BuffUpdateType {
+
+    Update,
+    Complete
+}

@@ -1,0 +1,16 @@
+public enum AdStageType {
+
+    Null,
+    RefreshResident,
+    ExploreReward,
+    CaveReward,
+    Rename,
+    Dismantle,
+    RandomBuff,
+    DailySupplyReward,
+    VisitorAmountBuff,
+    VisitorSpeedBuff,
+    ResidentSpeedBuff,
+    ReLoginReward
+
+}

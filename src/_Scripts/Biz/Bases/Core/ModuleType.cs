@@ -1,0 +1,10 @@
+public enum ModuleType
+{
+    System,
+    Account,
+    Wallet,
+    Player,
+    Hero,
+    Pack,
+    Battle,
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IGuideElm
+{
+    GameObject GetElm (string name);
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IHUDElm
+{
+    void Destroy ();
+    void SetParent (Transform parent);
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public interface IColliderHandler
+{
+    bool Enabled { get; set; }
+    GameObject GameObject { get; }
+    void Destroy ();
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProgressHandler {
+    float Progress { get; set; }
+}

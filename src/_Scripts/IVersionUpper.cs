@@ -1,0 +1,6 @@
+public interface IVersionUpper
+{
+    void Parser ();
+    string Version { get; }
+    int VersionValue { get; }
+}

@@ -1,0 +1,14 @@
+public enum IdeaStateType
+{
+    Null,
+    Idle,
+    FallDown,
+    Reset,
+    BattleActor,
+    BattleEnemy,
+    BattleBox,
+    WildEnemy,
+    Visitor,
+    VisitorBus,
+    CaveSpawnEnemy
+}

@@ -1,0 +1,5 @@
+public enum IdeaUpdateEventType {
+    Update,
+    Cancel,
+    Complete
+}

@@ -1,0 +1,4 @@
+public enum InputBuildDragMode {
+    Camera,
+    Mouse
+}

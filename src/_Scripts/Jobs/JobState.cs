@@ -1,0 +1,6 @@
+public enum JobType {
+    Null,
+    Produce,
+    Visitor,
+    Cave
+}

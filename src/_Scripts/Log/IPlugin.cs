@@ -1,0 +1,6 @@
+using System;
+
+public interface IPluginLoader {
+    void Load (Action callback);
+    void Stop ();
+}

@@ -1,0 +1,4 @@
+public interface IPoolInstance {
+    void Impl ();
+    void Recover ();
+}

@@ -1,0 +1,7 @@
+using System;
+
+public interface IStage {
+    void Enter (string name, Action callback);
+    void Exit ();
+    bool IsLoaded { get; }
+}

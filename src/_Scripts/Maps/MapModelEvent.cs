@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public enum MapModelEventType
+{
+    MapPartChange
+}
+
+public enum MapPartType
+{
+    Enabled,
+    Locked,
+    Unknown
+}

@@ -1,0 +1,3 @@
+public enum BattleMathType {
+    Complete    //战斗计算完成
+}

@@ -1,0 +1,5 @@
+public enum PushRewardModelEventType
+{
+    Update,
+    DrawDailySupply
+}

@@ -1,0 +1,6 @@
+public enum NatureFixType {
+    FixIdea,
+    AddIdea,
+    FixPro,
+    FixReward
+}

@@ -1,0 +1,4 @@
+public enum HttpEventType {
+    Error,
+    Complete
+}

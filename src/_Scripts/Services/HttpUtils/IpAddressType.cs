@@ -1,0 +1,4 @@
+public enum IpAddressType {
+    IPv4,
+    IPv6
+}

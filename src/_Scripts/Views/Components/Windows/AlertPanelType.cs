@@ -1,0 +1,6 @@
+public enum AlertPanelType {
+    Alert,
+    YesOrNo,
+    Video,
+    Pay
+}

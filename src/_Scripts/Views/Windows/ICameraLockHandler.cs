@@ -1,0 +1,6 @@
+public interface ICameraLockHandler
+{
+    bool IsLockCamera { get; }
+    bool IsLockSceneClick { get; }
+    bool IsLockUiClick { get; }
+}

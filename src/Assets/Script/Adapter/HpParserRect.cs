@@ -59,7 +59,7 @@ public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
     }
 
     //k: 血条更改
-    protected void UpdateHpInfo(IUnit unit, bool isInit)
+    public void UpdateHpInfo(IUnit unit, bool isInit)
     {
         var rate = (float)unit.ProVo.Hp / (float)unit.ProVo.HpMax;
 
@@ -157,6 +157,10 @@ public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
 
             case HpBarType.AlwaysHide:
                 m_Root.SetActive(false);
+                break;
+
+            case HpBarType.Normal:
+                m_Root.SetActive(m_Visible && m_Timeout > 0);
                 break;
 
             case HpBarType.UnFlush:

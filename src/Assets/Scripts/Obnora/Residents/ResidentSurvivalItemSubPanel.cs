@@ -54,11 +54,11 @@ using UnityEngine.EventSystems;
             {
                 switch (actor.ResidentVo.Sex)
                 {
-                    case SexType.Male:
+                    case Gender.MALE:
                         m_MaleIcon.gameObject.SetActive(true);
                         m_FemaleIcon.gameObject.SetActive(false);
                         break;
-                    case SexType.Female:
+                    case Gender.FEMALE:
                         m_MaleIcon.gameObject.SetActive(false);
                         m_FemaleIcon.gameObject.SetActive(true);
                         break;

@@ -42,7 +42,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
 
     public bool HasCache()
     {
-        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Develop)
         {
             return true;
         }
@@ -62,7 +62,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
 
     public void PreLoadAd()
     {
-        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Develop)
         {
             return;
         }
@@ -87,7 +87,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
     private object m_AdvertisingArgs;
     public void PlayVideo(System.Action<bool, object> callback, AdStageType type, object args = null)
     {
-        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Editor)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC || UserModel.Instance.AppPlatformType == AppPlatformType.Develop)
         {
             callback?.Invoke(true, args);
             return;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 public class ResidentVo : ActorVo
 {
     public long Home;
-    public SexType Sex;
+    public Gender Sex;
 
     [JsonIgnore]
     public List<string> Logs = new List<string>();

@@ -50,7 +50,7 @@ public class BattleResultPanel : Panel
         m_Actors     = (List<long>)args[0];
         m_Rewards    = (RewardList)args[1];
         m_Factor     = args.Length > 2 ? (float)args[2] : 1;
-        m_AdStageType = args.Length > 3 ? (AdStageType)args[3] : AdStageType.Default;
+        m_AdStageType = args.Length > 3 ? (AdStageType)args[3] : AdStageType.Null;
 
         base.Open(args);
         Refresh();

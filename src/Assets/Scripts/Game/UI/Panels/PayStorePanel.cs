@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// 商店: one button per PayItemType, bought through the pay store's billing
+/// </summary>
+public class PayStorePanel : Panel
+{
+    private GameObject m_CloseBg;
+    private GameObject m_CloseBtn;
+    private readonly Dictionary<PayItemType, GameObject> m_ItemGos = new Dictionary<PayItemType, GameObject>();
+
+    public override void Init(Type uiType)
+    {
+        base.Init(uiType);
+        m_CloseBg = opLogicBase.GetGameObject("BackgroundArea");
+        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
+        foreach (PayItemType type in Enum.GetValues(typeof(PayItemType)))
+        {
+            if (type != PayItemType.Invalid)
+            {
+                m_ItemGos[type] = opLogicBase.GetGameObject(type.ToString());
+            }
+        }
+    }
+
+    protected override void AddEvent()
+    {
+        base.AddEvent();
+        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = CloseClickHandler;
+        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
+        foreach (var item in m_ItemGos)
+        {
+            PayItemType type = item.Key;
+            UIEventListener.Get(item.Value, "Click_MapDown").onClick = eData => BuyItem(type);
+        }
+    }
+
+    protected override void RemoveEvent()
+    {
+        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = null;
+        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = null;
+        foreach (var item in m_ItemGos)
+        {
+            UIEventListener.Get(item.Value, "Click_MapDown").onClick = null;
+        }
+        base.RemoveEvent();
+    }
+
+    private void BuyItem(PayItemType type)
+    {
+        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.AskToPayItem);
+        Billing.Store.Purchase(type.ToString(), isPaid => PayResultHandler(type, isPaid));
+    }
+
+    private void PayResultHandler(PayItemType type, bool isPaid)
+    {
+        if (isPaid)
+        {
+            Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.PayItemSucceed);
+            Model<UserModel, UserModelEventType>.Instance.AddPayInfo(type);
+            Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("PayStorePanel_PaySucceed"));
+        }
+        else
+        {
+            Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.PayItemFailed);
+            Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("PayStorePanel_PayFailed"));
+        }
+    }
+
+    private void CloseClickHandler(PointerEventData pData)
+    {
+        Singleton<UIManager>.Instance.Close(GetType(), false);
+    }
+
+    public override bool IsPauseTime
+    {
+        get { return true; }
+    }
+}

@@ -1,0 +1,19 @@
+public enum TitlePropertyType
+{
+    Null,
+    Id,
+    Level,
+    BattleAbility,
+    ExploreAbility,
+    WorkAbility,
+    ResearchAbility,
+    Gold,
+    State
+}
+
+public enum TitleSortingType
+{
+    Normal,
+    Upper,
+    Lower
+}

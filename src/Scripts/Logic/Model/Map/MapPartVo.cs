@@ -1,0 +1,5 @@
+public class MapPartVo : BaseVo
+{
+    public int Id;
+    public MapPartType Type;
+}

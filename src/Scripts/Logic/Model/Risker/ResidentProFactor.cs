@@ -1,0 +1,6 @@
+/// <summary>
+/// 居民属性系数
+/// </summary>
+public class ResidentProFactor
+{
+}

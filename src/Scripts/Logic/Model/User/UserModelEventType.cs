@@ -1,0 +1,6 @@
+public enum UserModelEventType
+{
+    MusicEnabledUpdate,
+    SoundEnabledUpdate,
+    PayInfoUpdate
+}

@@ -1,0 +1,5 @@
+public class WalletVo : BaseVo
+{
+    public int Gold;
+    public int Research;
+}

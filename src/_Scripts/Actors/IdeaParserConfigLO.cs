@@ -1,0 +1,6 @@
+namespace Actor
+{
+    public class IdeaParserConfigLO
+    {
+    }
+}

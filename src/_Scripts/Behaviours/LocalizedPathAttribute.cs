@@ -1,0 +1,6 @@
+public class LocalizedPathAttribute : System.Attribute
+{
+    public LocalizedPathAttribute(string path)
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Player
+{
+    public class PushRewardConfigLO
+    {
+    }
+}

@@ -1,0 +1,7 @@
+public enum RewardPopEventType
+{
+}
+
+public class RewardPopArgs
+{
+}

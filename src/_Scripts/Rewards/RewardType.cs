@@ -1,0 +1,13 @@
+public enum RewardType
+{
+    Gold,
+    Research,
+    ActorGold,
+    ActorExp
+}
+
+public enum RewardTargetType
+{
+    Wallet,
+    Actor
+}

@@ -1,0 +1,15 @@
+public enum ActionType
+{
+}
+
+public enum ActionStateType
+{
+}
+
+public enum RangeType
+{
+}
+
+public enum UnitType
+{
+}

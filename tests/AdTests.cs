@@ -1,0 +1,100 @@
+using UnityEngine;
+using Xunit;
+
+public class AdTests : GameTest
+{
+    private bool? m_Result;
+
+    private static AdModel Ads
+    {
+        get { return Model<AdModel, AdModelEventType>.Instance; }
+    }
+
+    private void Play()
+    {
+        m_Result = null;
+        Ads.PlayVideo((result, args) => m_Result = result, AdStageType.Rename);
+    }
+
+    private static bool MusicPlaying
+    {
+        get { return GameObject.FindObjectsOfType<AudioSource>()[0].isPlaying; }
+    }
+
+    [Theory]
+    [InlineData(AppPlatformType.Develop)]
+    [InlineData(AppPlatformType.PC)]
+    public void DevelopAndPcRewardWithoutAnAd(AppPlatformType platform)
+    {
+        StartGame(platform);
+        Assert.True(Ads.HasCache());
+        Play();
+        Assert.True(m_Result);
+    }
+
+    [Fact]
+    public void ABoughtSkipAdRewardsWithoutAnAd()
+    {
+        StartGame(AppPlatformType.Android_EN);
+        Play();
+        Assert.False(m_Result);
+        Model<UserModel, UserModelEventType>.Instance.AddPayInfo(PayItemType.SkipAd);
+        Play();
+        Assert.True(m_Result);
+    }
+
+    [Theory]
+    [InlineData(AppPlatformType.Android_EN)]
+    [InlineData(AppPlatformType.Android_CN)]
+    public void TheNetworkAdLoadsPlaysRewardsClosesAndLoadsAgain(AppPlatformType platform)
+    {
+        StartGame(platform, withUserFile: false);
+        Play();
+        Assert.False(m_Result);
+        Assert.False(Ads.HasCache());
+        Engine.Wait(1.2f);
+        Assert.True(Ads.HasCache());
+
+        Play();
+        Engine.Step(Engine.FrameTime);
+        Assert.Null(m_Result);
+        Assert.Equal("Loading...", Engine.Find("DescText").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.True(Singleton<UpdateManager>.Instance.IsPause);
+        Assert.False(MusicPlaying);
+
+        Engine.Wait(3.2f);
+        Assert.True(m_Result);
+        Assert.False(UI.IsOpen(typeof(LoadingMaskPanel)));
+        Assert.False(Singleton<UpdateManager>.Instance.IsPause);
+        Assert.True(MusicPlaying);
+        Engine.Wait(1.2f);
+        Assert.True(Ads.HasCache());
+    }
+
+    [Fact]
+    public void AnAdClosedEarlyGivesNoReward()
+    {
+        StartGame(AppPlatformType.Android_EN);
+        Ads.PreLoadAd();
+        Engine.Wait(1.2f);
+        StandIn.AdPlayer.WatchToEnd = false;
+        Play();
+        Engine.Wait(3.2f);
+        Assert.False(m_Result);
+        Assert.False(UI.IsOpen(typeof(LoadingMaskPanel)));
+        Assert.False(Singleton<UpdateManager>.Instance.IsPause);
+    }
+
+    [Fact]
+    public void IosUsesTheDefaultProxy()
+    {
+        StartGame(AppPlatformType.IOS_EN);
+        Ads.PreLoadAd();
+        Engine.Wait(2.2f);
+        Assert.True(Ads.HasCache());
+        Play();
+        Engine.Step(Engine.FrameTime);
+        Assert.True(m_Result);
+        Assert.False(Ads.HasCache());
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Xunit;
+
+public class DataTests : GameTest
+{
+    [Fact]
+    public void CloneIsADeepCopy()
+    {
+        var vo = new RiskerVo { Id = 7, Name = "Ann", Sex = Gender.FEMALE, AssignWorks = new List<long> { 3 } };
+        vo.ProVo.Hp = 40;
+        var copy = vo.Clone<RiskerVo>();
+        copy.ProVo.Hp = 1;
+        copy.AssignWorks.Add(4);
+
+        Assert.Equal("Ann", copy.Name);
+        Assert.Equal(Gender.FEMALE, copy.Sex);
+        Assert.Equal(40, vo.ProVo.Hp);
+        Assert.Equal(new List<long> { 3 }, vo.AssignWorks);
+    }
+
+    [Fact]
+    public void WhatIsSavedComesBackAtTheNextStart()
+    {
+        StartGame();
+        Open<DebugPanel>();
+        Click("ElmBtn0");
+        Click("ElmBtn1");
+        Click("ElmBtn2");
+        Click("ElmBtn4");
+        Unit<RiskerActor>(3).Name = "Carla";
+        Model<TaskModel, TaskModelEvent>.Instance.AddProgress(1, 1);
+        Model<UserModel, UserModelEventType>.Instance.SoundEnabled = false;
+        Singleton<ModelManager>.Instance.SaveModelCacheData();
+
+        ResetGame();
+        StartGame(withUserFile: false);
+        Assert.Equal(10500, Model<WalletModel, WalletModelEvent>.Instance.Gold);
+        Assert.Equal(2, Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts.FindAll(part => part.Type == MapPartType.Enabled).Count);
+        Assert.NotNull(Unit<WildEnemyActor>(1000001));
+        Assert.Equal(6, Unit<RiskerActor>(3).Level);
+        Assert.Equal("Carla", Unit<RiskerActor>(3).Name);
+        Assert.Equal("Growing town", Model<TaskModel, TaskModelEvent>.Instance.GetAnyProgressTask().Lo.Name);
+        Assert.False(Model<UserModel, UserModelEventType>.Instance.SoundEnabled);
+    }
+}

@@ -28,7 +28,7 @@ public class ReLoginRewardPanelTests : GameTest
     }
 
     [Fact]
-    public void ClosingWritesTheRewardsOnceAndNoTimeAwayOpensNothing()
+    public void ClosingWritesAndSavesTheRewardsOnce()
     {
         StartGame(awaySeconds: 5400);
         Assert.Equal("You were away for 1h30min. Your town kept working:", TextOf("DescText"));
@@ -36,9 +36,10 @@ public class ReLoginRewardPanelTests : GameTest
         Assert.Equal(500 + 900, Model<WalletModel, WalletModelEvent>.Instance.Gold);
         User.WritReLoginRewards(2, false);
         Assert.Equal(500 + 900, Model<WalletModel, WalletModelEvent>.Instance.Gold);
+        Assert.Equal(500 + 900, (int)SavedFile()["WalletModel"]["Gold"]);
 
         ResetGame();
-        StartGame();
+        StartGame(withUserFile: false);
         Assert.False(UI.IsOpen(typeof(ReLoginRewardPanel)));
     }
 

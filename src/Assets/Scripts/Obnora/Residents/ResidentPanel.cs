@@ -1,25 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// 居民界面: the residents' survival rows and their ability list
 /// </summary>
-public class ResidentPanel : Panel
+public class ResidentPanel : WindowPanel
 {
-    private GameObject m_CloseBg;
-    private GameObject m_CloseBtn;
     private ScrollView<ResidentSurvivalItemSubPanel> m_ScrollView;
     private ResidentAbilityInfoPanel m_AbilityInfoPanel;
 
     public override void Init(Type uiType)
     {
         base.Init(uiType);
-        m_CloseBg = opLogicBase.GetGameObject("BackgroundArea");
-        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
         m_ScrollView = new ScrollView<ResidentSurvivalItemSubPanel>();
         m_ScrollView.Init(opLogicBase.GetComponent<ScrollRect>("SurvivalView"), opLogicBase.GetGameObject("ActorItem"));
         m_AbilityInfoPanel = new ResidentAbilityInfoPanel();
@@ -44,29 +38,5 @@ public class ResidentPanel : Panel
         base.Close(isDestroy);
         m_ScrollView.Clear();
         m_AbilityInfoPanel.Hide();
-    }
-
-    protected override void AddEvent()
-    {
-        base.AddEvent();
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = CloseClickHandler;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
-    }
-
-    protected override void RemoveEvent()
-    {
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = null;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = null;
-        base.RemoveEvent();
-    }
-
-    private void CloseClickHandler(PointerEventData pData)
-    {
-        Singleton<UIManager>.Instance.Close(GetType(), false);
-    }
-
-    public override bool IsPauseTime
-    {
-        get { return true; }
     }
 }

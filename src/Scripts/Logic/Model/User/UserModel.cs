@@ -145,7 +145,10 @@ public class UserModel : Model<UserModel, UserModelEventType>
         });
     }
 
-    public void WritReLoginRewards(float factor, bool isPop)
+    /// <summary>
+    /// 领取离线奖励, once: shown, written into the wallet, and with isSave the user file is saved at once
+    /// </summary>
+    public void WritReLoginRewards(float factor, bool isSave)
     {
         RewardList rewards = GetReLoginRewards();
         if (rewards == null)
@@ -153,11 +156,12 @@ public class UserModel : Model<UserModel, UserModelEventType>
             return;
         }
         m_ReLoginPassTime = 0;
-        if (isPop)
-        {
-            rewards.PopRewards(factor, true);
-        }
+        rewards.PopRewards(factor, true);
         rewards.WriteIn(null, factor, false, false);
+        if (isSave)
+        {
+            Singleton<ModelManager>.Instance.SaveModelCacheData();
+        }
     }
 
     #endregion

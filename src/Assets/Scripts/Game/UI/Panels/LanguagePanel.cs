@@ -1,22 +1,16 @@
 using System;
-using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// 语言选择: one button per LanguageSettingLO; choosing one sets the game's language
 /// </summary>
-public class LanguagePanel : Panel
+public class LanguagePanel : WindowPanel
 {
-    private GameObject m_CloseBg;
-    private GameObject m_CloseBtn;
     private ScrollView<DebugItemSubPanel> m_ScrollView;
 
     public override void Init(Type uiType)
     {
         base.Init(uiType);
-        m_CloseBg = opLogicBase.GetGameObject("BackgroundArea");
-        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
         m_ScrollView = new ScrollView<DebugItemSubPanel>();
         m_ScrollView.Init(opLogicBase.GetComponent<ScrollRect>("ScrollView"), opLogicBase.GetGameObject("ElmBtn"));
     }
@@ -46,29 +40,5 @@ public class LanguagePanel : Panel
     {
         base.Close(isDestroy);
         m_ScrollView.Clear();
-    }
-
-    protected override void AddEvent()
-    {
-        base.AddEvent();
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = CloseClickHandler;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
-    }
-
-    protected override void RemoveEvent()
-    {
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = null;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = null;
-        base.RemoveEvent();
-    }
-
-    private void CloseClickHandler(PointerEventData pData)
-    {
-        Singleton<UIManager>.Instance.Close(GetType(), false);
-    }
-
-    public override bool IsPauseTime
-    {
-        get { return true; }
     }
 }

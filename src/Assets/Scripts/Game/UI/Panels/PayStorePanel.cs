@@ -1,22 +1,17 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 /// <summary>
 /// 商店: one button per PayItemType, bought through the pay store's billing
 /// </summary>
-public class PayStorePanel : Panel
+public class PayStorePanel : WindowPanel
 {
-    private GameObject m_CloseBg;
-    private GameObject m_CloseBtn;
     private readonly Dictionary<PayItemType, GameObject> m_ItemGos = new Dictionary<PayItemType, GameObject>();
 
     public override void Init(Type uiType)
     {
         base.Init(uiType);
-        m_CloseBg = opLogicBase.GetGameObject("BackgroundArea");
-        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
         foreach (PayItemType type in Enum.GetValues(typeof(PayItemType)))
         {
             if (type != PayItemType.Invalid)
@@ -29,8 +24,6 @@ public class PayStorePanel : Panel
     protected override void AddEvent()
     {
         base.AddEvent();
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = CloseClickHandler;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
         foreach (var item in m_ItemGos)
         {
             PayItemType type = item.Key;
@@ -40,8 +33,6 @@ public class PayStorePanel : Panel
 
     protected override void RemoveEvent()
     {
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = null;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = null;
         foreach (var item in m_ItemGos)
         {
             UIEventListener.Get(item.Value, "Click_MapDown").onClick = null;
@@ -68,15 +59,5 @@ public class PayStorePanel : Panel
             Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.PayItemFailed);
             Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("PayStorePanel_PayFailed"));
         }
-    }
-
-    private void CloseClickHandler(PointerEventData pData)
-    {
-        Singleton<UIManager>.Instance.Close(GetType(), false);
-    }
-
-    public override bool IsPauseTime
-    {
-        get { return true; }
     }
 }

@@ -1,14 +1,11 @@
-using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
 /// <summary>
 /// 存档界面: Save writes the user file
 /// </summary>
-public class UserFilePanel : Panel
+public class UserFilePanel : WindowPanel
 {
-    private GameObject m_CloseBg;
-    private GameObject m_CloseBtn;
     private GameButton m_SureBtn;
     private Text m_InfoText;
     private UserFilePanelType m_Type;
@@ -16,8 +13,6 @@ public class UserFilePanel : Panel
     public override void Init(System.Type uiType)
     {
         base.Init(uiType);
-        m_CloseBg = opLogicBase.GetGameObject("BackgroundArea");
-        m_CloseBtn = opLogicBase.GetGameObject("CloseBtn");
         m_SureBtn = opLogicBase.GetComponent<GameButton>("SureBtn");
         m_InfoText = opLogicBase.GetComponent<Text>("InfoText");
     }
@@ -35,15 +30,11 @@ public class UserFilePanel : Panel
     protected override void AddEvent()
     {
         base.AddEvent();
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = CloseClickHandler;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
         UIEventListener.Get(m_SureBtn.gameObject, "Click_MapDown").onClick = SureClickHandler;
     }
 
     protected override void RemoveEvent()
     {
-        UIEventListener.Get(m_CloseBg, "Close_Page").onClick = null;
-        UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = null;
         UIEventListener.Get(m_SureBtn.gameObject, "Click_MapDown").onClick = null;
         base.RemoveEvent();
     }
@@ -56,15 +47,5 @@ public class UserFilePanel : Panel
             Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("UserFilePanel_Saved"));
         }
         CloseClickHandler(null);
-    }
-
-    private void CloseClickHandler(PointerEventData pData)
-    {
-        Singleton<UIManager>.Instance.Close(GetType(), false);
-    }
-
-    public override bool IsPauseTime
-    {
-        get { return true; }
     }
 }

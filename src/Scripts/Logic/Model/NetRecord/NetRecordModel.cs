@@ -7,7 +7,7 @@ public class NetRecordModel : Model<NetRecordModel, NetRecordModelEventType>
 {
     private readonly Dictionary<AnalyzeEventType, int> m_Counts = new Dictionary<AnalyzeEventType, int>();
 
-    public int GetCount(AnalyzeEventType type)
+    private int GetCount(AnalyzeEventType type)
     {
         int count;
         return m_Counts.TryGetValue(type, out count) ? count : 0;

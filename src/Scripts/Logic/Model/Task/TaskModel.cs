@@ -27,7 +27,7 @@ public class TaskModel : Model<TaskModel, TaskModelEvent>
             int progress = GetProgress(item.Key);
             if (progress < item.Value.Target)
             {
-                return new TaskVoData { Id = item.Key, Lo = item.Value, Progress = progress };
+                return new TaskVoData { Lo = item.Value };
             }
         }
         return null;

@@ -3,7 +3,5 @@
 /// </summary>
 public class TaskVoData
 {
-    public int Id;
     public TaskConfigLO Lo;
-    public int Progress;
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -71,16 +72,41 @@ public class AdTests : GameTest
         Assert.True(Ads.HasCache());
     }
 
-    [Fact]
-    public void AnAdClosedEarlyGivesNoReward()
+    [Theory]
+    [InlineData(AppPlatformType.Android_EN)]
+    [InlineData(AppPlatformType.Android_CN)]
+    public void AnAdClosedEarlyGivesNoReward(AppPlatformType platform)
     {
-        StartGame(AppPlatformType.Android_EN);
+        StartGame(platform);
         Ads.PreLoadAd();
         Engine.Wait(1.2f);
         StandIn.AdPlayer.WatchToEnd = false;
         Play();
         Engine.Wait(3.2f);
         Assert.False(m_Result);
+        Assert.False(UI.IsOpen(typeof(LoadingMaskPanel)));
+        Assert.False(Singleton<UpdateManager>.Instance.IsPause);
+    }
+
+    [Theory]
+    [InlineData(AppPlatformType.Android_EN)]
+    [InlineData(AppPlatformType.Android_CN)]
+    public void APlayAskedWhileAnAdShowsLeavesThatAdToFinish(AppPlatformType platform)
+    {
+        StartGame(platform);
+        var lo = Player.AdProxyConfigLO.Dictionary.Values.First(item => item.PlatformType == platform);
+        var proxy = (IAdProxy)Singleton<SystemManager>.Instance.GetInstance(lo.Parser);
+        proxy.Init(lo);
+        bool completed = false;
+        proxy.AddEventListener(AdProxyEventType.Complete, (target, args) => completed = true);
+        proxy.PreLoadAd();
+        Engine.Wait(1.2f);
+        proxy.TryToPlayVideo(AdStageType.Rename);
+        proxy.TryToPlayVideo(AdStageType.Rename);
+        Engine.Step(Engine.FrameTime);
+        Assert.True(proxy.IsPlaying);
+        Engine.Wait(3.2f);
+        Assert.True(completed);
         Assert.False(UI.IsOpen(typeof(LoadingMaskPanel)));
         Assert.False(Singleton<UpdateManager>.Instance.IsPause);
     }

@@ -54,6 +54,11 @@ public class DebugTests : GameTest
         Click("ElmBtn1");
         Assert.Equal(2, changes);
         Assert.All(Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts, part => Assert.Equal(MapPartType.Enabled, part.Type));
+        var parts = Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts;
+        for (int i = 0; i < 20; i++)
+        {
+            Assert.Equal(RandomUtils.RandomSort(parts[1], parts[2]), -RandomUtils.RandomSort(parts[2], parts[1]));
+        }
     }
 
     [Fact]

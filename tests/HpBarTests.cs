@@ -25,6 +25,12 @@ public class HpBarTests : GameTest
         Engine.Wait(0.6f);
         Assert.False(Bar.activeSelf);
 
+        m_Actor.FixHp(-10);
+        m_Actor.HpParser.Recover();
+        m_Actor.HpParser.Init(m_Actor, HpBarType.Normal, m_Actor.DisplayObject.transform, Vector3.zero, Color.green);
+        Assert.False(Bar.activeSelf);
+        m_Actor.FixHp(10);
+
         m_Actor.FixHp(-500);
         Assert.Equal(0, m_Actor.ProVo.Hp);
         Assert.True(m_Actor.IsDead);

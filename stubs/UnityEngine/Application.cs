@@ -71,25 +71,32 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Plays nothing: it only records the clip and whether it plays.</summary>
+    /// <summary>Plays nothing: it only records the clip and whether it plays; UnPause resumes only a paused play.</summary>
     public class AudioSource : Behaviour
     {
+        private bool m_IsPaused;
+
         public AudioClip clip { get; set; }
         public bool isPlaying { get; private set; }
 
         public void Play()
         {
             isPlaying = clip != null;
+            m_IsPaused = false;
         }
 
         public void Pause()
         {
+            m_IsPaused |= isPlaying;
             isPlaying = false;
         }
 
         public void UnPause()
         {
-            Play();
+            if (m_IsPaused)
+            {
+                Play();
+            }
         }
 
         public void PlayOneShot(AudioClip oneShot)

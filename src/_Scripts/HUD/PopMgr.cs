@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// 飘字提示: a short message on screen, hidden again after a few seconds
+/// 飘字提示: a short message on the UI's top layer, hidden again after a few seconds
 /// </summary>
 public class PopMgr
 {
@@ -17,6 +17,7 @@ public class PopMgr
         {
             m_Go = new GameObject("PopMsg");
             m_Text = m_Go.AddComponent<Text>();
+            m_Go.transform.SetParent(Singleton<UIManager>.Instance.GetLayer(LayerType.PopTips));
         }
         m_Text.text = desc;
         m_Go.SetActive(true);

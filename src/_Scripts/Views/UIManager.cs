@@ -28,6 +28,11 @@ public class UIManager
         }
     }
 
+    public Transform GetLayer(LayerType layerType)
+    {
+        return m_Root.transform.Find(layerType.ToString());
+    }
+
     public IPanel Open(Type type, LayerType layerType, params object[] args)
     {
         IPanel panel;
@@ -40,7 +45,7 @@ public class UIManager
         {
             panel.DisplayObject = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(PrefabPath + panel.GetPrefabName()));
             panel.DisplayObject.name = panel.GetPrefabName();
-            panel.DisplayObject.transform.SetParent(m_Root.transform.Find(layerType.ToString()));
+            panel.DisplayObject.transform.SetParent(GetLayer(layerType));
             panel.Init(type);
             panel.IsInit = true;
         }

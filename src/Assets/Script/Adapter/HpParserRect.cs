@@ -208,6 +208,7 @@ public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
         }
 
         m_Visible = true;
+        m_Timeout = 0;
     }
 
     #endregion Unity Function

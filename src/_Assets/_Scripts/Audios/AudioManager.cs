@@ -20,6 +20,7 @@ public class AudioManager
     public void PlayBgm(string name)
     {
         m_BgmSource.clip = Resources.Load<AudioClip>("Audios/" + AudioSubFolderName.Bgm + "/" + name);
+        m_BgmSource.Play();
         MusicUpdateHandler(null, null);
     }
 

@@ -58,9 +58,9 @@ public class AlertPanel : Panel
     {
         if (args != null)
         {
-            m_Type = (AlertPanelType)args[0];
+            m_Type = (AlertPanelType)Convert.ToInt32(args[0]);
             m_InfoStr = (string)args[1];
-            m_TextAnchor = (TextAnchor)args[2];
+            m_TextAnchor = (TextAnchor)Convert.ToInt32(args[2]);
             m_PayStr = (string)args[3];
             
         }

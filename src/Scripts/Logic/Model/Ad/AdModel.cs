@@ -105,6 +105,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
         if (m_Proxys.Count <= 0)
         {
             Singleton<LogMgr>.Instance.LogWarning("没有可用的广告代理", ModelName);
+            callback?.Invoke(false, args);
             return;
         }
         m_AdvertisingCallback = callback;

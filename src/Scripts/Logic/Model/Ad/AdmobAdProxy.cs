@@ -157,7 +157,6 @@ public class AdmobAdProxy:BaseAdProxy
         }
         if (m_IsPlaying)
         {
-            CallEvent(AdProxyEventType.Invalid);
             return;
         }
         if (m_IsLoading)

@@ -5,6 +5,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
     private ByteDance.Union.RewardVideoAd m_RewardVideoAd;
     private bool m_IsLoading;
     private bool m_IsVideoCached;
+    private bool m_IsRewardVerify;
 
     public override void Init(Player.AdProxyConfigLO lo)
     {
@@ -78,7 +79,14 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
     }
     public void OnAdClose()
     {
-        CallEvent(AdProxyEventType.Complete);
+        if (m_IsRewardVerify)
+        {
+            CallEvent(AdProxyEventType.Complete);
+        }
+        else
+        {
+            CallEvent(AdProxyEventType.Cancel);
+        }
     }
 
     public void OnVideoComplete()
@@ -92,6 +100,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
 
     public void OnRewardVerify(bool rewardVerify, int rewardAmount, string rewardName)
     {
+        m_IsRewardVerify = rewardVerify;
     }
 
     #endregion
@@ -106,6 +115,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
         }
         m_IsLoading = false;
         m_IsVideoCached = false;
+        m_IsRewardVerify = false;
         base.CallInvalid();
     }
     protected override void CallCancel()
@@ -117,6 +127,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
         }
         m_IsLoading = false;
         m_IsVideoCached = false;
+        m_IsRewardVerify = false;
         base.CallCancel();
     }
     protected override void CallComplete()
@@ -128,6 +139,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
         }
         m_IsLoading = false;
         m_IsVideoCached = false;
+        m_IsRewardVerify = false;
         base.CallComplete();
     }
     public override void TryToPlayVideo(AdStageType type)
@@ -139,7 +151,6 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
         }
         if (m_IsPlaying)
         {
-            CallEvent(AdProxyEventType.Invalid);
             return;
         }
         if (m_IsLoading)

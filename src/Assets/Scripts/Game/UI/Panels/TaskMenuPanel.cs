@@ -31,6 +31,11 @@ public class TaskMenuPanel : Panel
             m_DescText.text = taskVo.Lo.Desc;
             UpdateSize();
         }
+        else
+        {
+            m_NameText.text = "";
+            m_DescText.text = "";
+        }
     }
 
     private void UpdateSize()

@@ -21,7 +21,7 @@ public class UserFilePanel : WindowPanel
     {
         if (args != null)
         {
-            m_Type = (UserFilePanelType)args[0];
+            m_Type = (UserFilePanelType)System.Convert.ToInt32(args[0]);
         }
         m_InfoText.text = LaMgr.GetLa("UserFilePanel_" + m_Type + "Desc");
         base.Open(args);

@@ -88,6 +88,17 @@ public class AdTests : GameTest
         Assert.False(Singleton<UpdateManager>.Instance.IsPause);
     }
 
+    [Fact]
+    public void AnAdThatCannotLoadAnswersThePlayOnce()
+    {
+        StartGame(AppPlatformType.Android_EN);
+        Player.AdProxyConfigLO.Dictionary.Values.First(item => item.PlatformType == AppPlatformType.Android_EN).Stage = "";
+        int answers = 0;
+        Ads.PlayVideo((result, args) => answers++, AdStageType.Rename);
+        Engine.Wait(1.2f);
+        Assert.Equal(1, answers);
+    }
+
     [Theory]
     [InlineData(AppPlatformType.Android_EN)]
     [InlineData(AppPlatformType.Android_CN)]

@@ -129,6 +129,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
         else
         {
             m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+            m_AdvertisingCallback = null;
             // 再次发起拉取
             PreLoadAd();
         }
@@ -149,16 +150,19 @@ public class AdModel : Model<AdModel, AdModelEventType>
     {
         Singleton<TimerHeap>.Instance.CallLaterForce(PreLoadAd);
         m_AdvertisingCallback?.Invoke(true, m_AdvertisingArgs);
+        m_AdvertisingCallback = null;
     }
 
     void PlayInvalidEventHandler(IEventListener<AdProxyEventType> target, object args)
     {
         m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+        m_AdvertisingCallback = null;
     }
 
     void PlayCancelEventHandler(IEventListener<AdProxyEventType> target, object args)
     {
         m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+        m_AdvertisingCallback = null;
     }
 
     private void CachedEventHandler(IEventListener<AdProxyEventType> target, object args)

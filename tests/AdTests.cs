@@ -1,5 +1,4 @@
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 public class AdTests : GameTest
@@ -15,11 +14,6 @@ public class AdTests : GameTest
     {
         m_Result = null;
         Ads.PlayVideo((result, args) => m_Result = result, AdStageType.Rename);
-    }
-
-    private static bool MusicPlaying
-    {
-        get { return GameObject.FindObjectsOfType<AudioSource>()[0].isPlaying; }
     }
 
     [Theory]

@@ -87,13 +87,19 @@ public abstract class GameTest : IDisposable
         return Engine.Find(path).GetComponent<Text>().text;
     }
 
+    protected static Transform Pop
+    {
+        get { return UnityEngine.Object.FindObjectsOfType<Transform>().FirstOrDefault(t => t.gameObject.name == "PopMsg"); }
+    }
+
     protected static string PopMessage
     {
-        get
-        {
-            Transform pop = UnityEngine.Object.FindObjectsOfType<Transform>().FirstOrDefault(t => t.gameObject.name == "PopMsg");
-            return pop != null ? pop.GetComponent<Text>().text : null;
-        }
+        get { return Pop != null ? Pop.GetComponent<Text>().text : null; }
+    }
+
+    protected static bool MusicPlaying
+    {
+        get { return UnityEngine.Object.FindObjectsOfType<AudioSource>()[0].isPlaying; }
     }
 
     protected static JObject SavedFile()

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,7 +12,7 @@ public class SettingPanelTests : GameTest
     public void ShowsTheVersionAndTheTogglesSaveTheChoice()
     {
         StartGame();
-        Assert.True(GameObject.FindObjectsOfType<AudioSource>()[0].isPlaying);
+        Assert.True(MusicPlaying);
         Open<SettingPanel>();
         Assert.Equal("Version: Beta " + Application.version + "(Develop)", TextOf("VersionText"));
 
@@ -67,7 +66,7 @@ public class SettingPanelTests : GameTest
         Click("SureBtn");
         Assert.False(UI.IsOpen(typeof(UserFilePanel)));
         Assert.Equal("Game saved.", PopMessage);
-        Assert.Equal("UIRoot", GameObject.FindObjectsOfType<UnityEngine.UI.Text>().First(text => text.gameObject.name == "PopMsg").transform.parent.parent.gameObject.name);
+        Assert.Equal("UIRoot", Pop.parent.parent.gameObject.name);
         Engine.Open("UserFilePanel", "0");
         Assert.Equal("Save the game?", TextOf("InfoText"));
         Assert.True((long)SavedFile()["UserModel"]["LastSaveTime"] > 0);

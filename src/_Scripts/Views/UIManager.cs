@@ -21,7 +21,7 @@ public class UIManager
         m_Root = new GameObject("UIRoot");
         foreach (LayerType layer in Enum.GetValues(typeof(LayerType)))
         {
-            if (m_Root.transform.Find(layer.ToString()) == null)
+            if (GetLayer(layer) == null)
             {
                 new GameObject(layer.ToString()).transform.SetParent(m_Root.transform);
             }

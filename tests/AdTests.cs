@@ -7,7 +7,7 @@ public class AdTests : GameTest
 
     private static AdModel Ads
     {
-        get { return Model<AdModel, AdModelEventType>.Instance; }
+        get { return AdModel.Instance; }
     }
 
     private void Play()
@@ -33,7 +33,7 @@ public class AdTests : GameTest
         StartGame(AppPlatformType.Android_EN);
         Play();
         Assert.False(m_Result);
-        Model<UserModel, UserModelEventType>.Instance.AddPayInfo(PayItemType.SkipAd);
+        UserModel.Instance.AddPayInfo(PayItemType.SkipAd);
         Play();
         Assert.True(m_Result);
     }

@@ -26,7 +26,7 @@ public class BattleResultPanelTests : GameTest
 
     private static int Gold
     {
-        get { return Model<WalletModel, WalletModelEvent>.Instance.Gold; }
+        get { return WalletModel.Instance.Gold; }
     }
 
     [Fact]
@@ -42,7 +42,7 @@ public class BattleResultPanelTests : GameTest
 
         Click("CloseBtn");
         Assert.Equal(700, Gold);
-        Assert.Equal(110, Model<WalletModel, WalletModelEvent>.Instance.Research);
+        Assert.Equal(110, WalletModel.Instance.Research);
         Assert.Equal(80, Unit<ResidentActor>(1).ResidentVo.Gold);
         Assert.Equal(25, Unit<ResidentActor>(1).ResidentVo.Exp);
         Assert.Equal(160, Unit<ResidentActor>(2).ResidentVo.Gold);

@@ -28,18 +28,18 @@ public class DataTests : GameTest
         Click("ElmBtn2");
         Click("ElmBtn4");
         Unit<RiskerActor>(3).Name = "Carla";
-        Model<TaskModel, TaskModelEvent>.Instance.AddProgress(1, 1);
-        Model<UserModel, UserModelEventType>.Instance.SoundEnabled = false;
+        TaskModel.Instance.AddProgress(1, 1);
+        UserModel.Instance.SoundEnabled = false;
         Singleton<ModelManager>.Instance.SaveModelCacheData();
 
         ResetGame();
         StartGame(withUserFile: false);
-        Assert.Equal(10500, Model<WalletModel, WalletModelEvent>.Instance.Gold);
-        Assert.Equal(2, Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts.FindAll(part => part.Type == MapPartType.Enabled).Count);
+        Assert.Equal(10500, WalletModel.Instance.Gold);
+        Assert.Equal(2, MapModel.Instance.MapVo.MapParts.FindAll(part => part.Type == MapPartType.Enabled).Count);
         Assert.NotNull(Unit<WildEnemyActor>(1000001));
         Assert.Equal(6, Unit<RiskerActor>(3).Level);
         Assert.Equal("Carla", Unit<RiskerActor>(3).Name);
-        Assert.Equal("Growing town", Model<TaskModel, TaskModelEvent>.Instance.GetAnyProgressTask().Lo.Name);
-        Assert.False(Model<UserModel, UserModelEventType>.Instance.SoundEnabled);
+        Assert.Equal("Growing town", TaskModel.Instance.GetAnyProgressTask().Lo.Name);
+        Assert.False(UserModel.Instance.SoundEnabled);
     }
 }

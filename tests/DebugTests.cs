@@ -30,8 +30,8 @@ public class DebugTests : GameTest
         StartGame();
         Open<DebugPanel>();
         Click("ElmBtn0");
-        Assert.Equal(10500, Model<WalletModel, WalletModelEvent>.Instance.Gold);
-        Assert.Equal(10050, Model<WalletModel, WalletModelEvent>.Instance.Research);
+        Assert.Equal(10500, WalletModel.Instance.Gold);
+        Assert.Equal(10050, WalletModel.Instance.Research);
 
         Click("ElmBtn4");
         Assert.Equal(new[] { 4, 2, 6 }, new long[] { 1, 2, 3 }.Select(id => Unit<ResidentActor>(id).Level));
@@ -43,18 +43,18 @@ public class DebugTests : GameTest
     {
         StartGame();
         int changes = 0;
-        Model<MapModel, MapModelEventType>.Instance.AddEventListener(MapModelEventType.MapPartChange, (target, args) => changes++);
+        MapModel.Instance.AddEventListener(MapModelEventType.MapPartChange, (target, args) => changes++);
         Open<DebugPanel>();
         Click("ElmBtn1");
         Assert.Equal(1, changes);
-        Assert.Equal(2, Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts.Count(part => part.Type == MapPartType.Enabled));
+        Assert.Equal(2, MapModel.Instance.MapVo.MapParts.Count(part => part.Type == MapPartType.Enabled));
         Assert.Equal(2, SavedFile()["MapModel"]["MapParts"].Count(part => (int)part["Type"] == (int)MapPartType.Enabled));
 
         Click("ElmBtn1");
         Click("ElmBtn1");
         Assert.Equal(2, changes);
-        Assert.All(Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts, part => Assert.Equal(MapPartType.Enabled, part.Type));
-        var parts = Model<MapModel, MapModelEventType>.Instance.MapVo.MapParts;
+        Assert.All(MapModel.Instance.MapVo.MapParts, part => Assert.Equal(MapPartType.Enabled, part.Type));
+        var parts = MapModel.Instance.MapVo.MapParts;
         for (int i = 0; i < 20; i++)
         {
             Assert.Equal(RandomUtils.RandomSort(parts[1], parts[2]), -RandomUtils.RandomSort(parts[2], parts[1]));

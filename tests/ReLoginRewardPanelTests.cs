@@ -6,7 +6,7 @@ public class ReLoginRewardPanelTests : GameTest
 
     private static UserModel User
     {
-        get { return Model<UserModel, UserModelEventType>.Instance; }
+        get { return UserModel.Instance; }
     }
 
     [Fact]
@@ -22,8 +22,8 @@ public class ReLoginRewardPanelTests : GameTest
 
         Click("VideoBtn");
         Assert.False(UI.IsOpen(typeof(ReLoginRewardPanel)));
-        Assert.Equal(500 + 2400, Model<WalletModel, WalletModelEvent>.Instance.Gold);
-        Assert.Equal(50 + 480, Model<WalletModel, WalletModelEvent>.Instance.Research);
+        Assert.Equal(500 + 2400, WalletModel.Instance.Gold);
+        Assert.Equal(50 + 480, WalletModel.Instance.Research);
         Assert.Null(User.GetReLoginRewards());
     }
 
@@ -33,9 +33,9 @@ public class ReLoginRewardPanelTests : GameTest
         StartGame(awaySeconds: 5400);
         Assert.Equal("You were away for 1h30min. Your town kept working:", TextOf("DescText"));
         Click("CloseBtn");
-        Assert.Equal(500 + 900, Model<WalletModel, WalletModelEvent>.Instance.Gold);
+        Assert.Equal(500 + 900, WalletModel.Instance.Gold);
         User.WritReLoginRewards(2, false);
-        Assert.Equal(500 + 900, Model<WalletModel, WalletModelEvent>.Instance.Gold);
+        Assert.Equal(500 + 900, WalletModel.Instance.Gold);
         Assert.Equal(500 + 900, (int)SavedFile()["WalletModel"]["Gold"]);
 
         ResetGame();

@@ -10,7 +10,7 @@ public class TaskMenuPanelTests : GameTest
         Assert.Equal("First home", TextOf("NameText"));
         Assert.Equal("Build a home for your residents.", TextOf("DescText"));
 
-        Model<TaskModel, TaskModelEvent>.Instance.AddProgress(1, 1);
+        TaskModel.Instance.AddProgress(1, 1);
         Assert.Equal("Growing town", TextOf("NameText"));
     }
 }

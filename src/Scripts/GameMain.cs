@@ -10,21 +10,21 @@ public class GameMain : MonoBehaviour
     private void Awake()
     {
         ConfigManager.Load();
-        Model<UserModel, UserModelEventType>.Instance.AppPlatformType = AppPlatformType;
+        UserModel.Instance.AppPlatformType = AppPlatformType;
         Singleton<ModelManager>.Instance.InitModelCacheData();
-        LaMgr.LanguageType = Model<UserModel, UserModelEventType>.Instance.LanguageType;
+        LaMgr.LanguageType = UserModel.Instance.LanguageType;
         Singleton<UIManager>.Instance.Init();
-        Model<AdModel, AdModelEventType>.Instance.InitModelCacheData();
+        AdModel.Instance.InitModelCacheData();
     }
 
     private void Start()
     {
         Singleton<GameLogicManager>.Instance.EnterGame();
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.EntyGame);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.EntyGame);
         Singleton<AudioManager>.Instance.PlayBgm("Main");
-        if (Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards() != null)
+        if (UserModel.Instance.GetReLoginRewards() != null)
         {
-            Singleton<UIManager>.Instance.Open(typeof(ReLoginRewardPanel), LayerType.PopPanel, Model<UserModel, UserModelEventType>.Instance.ReLoginPassTime);
+            Singleton<UIManager>.Instance.Open(typeof(ReLoginRewardPanel), LayerType.PopPanel, UserModel.Instance.ReLoginPassTime);
         }
     }
 

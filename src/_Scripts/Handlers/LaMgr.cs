@@ -18,7 +18,7 @@ public static class LaMgr
             s_LanguageType = value;
             TextAsset asset = Resources.Load<TextAsset>("Language/" + value);
             s_Texts = asset != null ? JsonConvert.DeserializeObject<Dictionary<string, string>>(asset.text) : new Dictionary<string, string>();
-            Model<UserModel, UserModelEventType>.Instance.LanguageType = value;
+            UserModel.Instance.LanguageType = value;
         }
     }
 

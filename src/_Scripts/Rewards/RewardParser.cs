@@ -89,9 +89,9 @@ public class RewardParser : IRewardParser
         switch (Type)
         {
             case RewardType.Gold:
-                return Model<WalletModel, WalletModelEvent>.Instance.Gold;
+                return WalletModel.Instance.Gold;
             case RewardType.Research:
-                return Model<WalletModel, WalletModelEvent>.Instance.Research;
+                return WalletModel.Instance.Research;
         }
         ActorVo vo = GetActorVo(id);
         if (vo == null)
@@ -106,10 +106,10 @@ public class RewardParser : IRewardParser
         switch (Type)
         {
             case RewardType.Gold:
-                Model<WalletModel, WalletModelEvent>.Instance.Gold = value;
+                WalletModel.Instance.Gold = value;
                 break;
             case RewardType.Research:
-                Model<WalletModel, WalletModelEvent>.Instance.Research = value;
+                WalletModel.Instance.Research = value;
                 break;
             case RewardType.ActorGold:
                 GetActorVo(id).Gold = value;

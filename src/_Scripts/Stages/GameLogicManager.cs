@@ -8,12 +8,12 @@ public class GameLogicManager
     /// </summary>
     public void EnterGame()
     {
-        RiskerModel riskerModel = Model<RiskerModel, RiskerModelEvent>.Instance;
+        RiskerModel riskerModel = RiskerModel.Instance;
         foreach (long id in riskerModel.GetResidentList())
         {
             Singleton<MapManager>.Instance.AddUnit(new RiskerActor(riskerModel.GetRisker(id)));
         }
-        foreach (var vo in Model<WildEnemyModel, WildEnemyModelEvent>.Instance.Enemies)
+        foreach (var vo in WildEnemyModel.Instance.Enemies)
         {
             Singleton<MapManager>.Instance.AddUnit(new WildEnemyActor(vo));
         }

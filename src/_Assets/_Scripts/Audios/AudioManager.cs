@@ -14,7 +14,7 @@ public class AudioManager
         var go = new GameObject("AudioManager");
         m_BgmSource = go.AddComponent<AudioSource>();
         m_SoundSource = go.AddComponent<AudioSource>();
-        Model<UserModel, UserModelEventType>.Instance.AddEventListener(UserModelEventType.MusicEnabledUpdate, MusicUpdateHandler);
+        UserModel.Instance.AddEventListener(UserModelEventType.MusicEnabledUpdate, MusicUpdateHandler);
     }
 
     public void PlayBgm(string name)
@@ -38,7 +38,7 @@ public class AudioManager
 
     public void PlaySound(string name)
     {
-        if (Model<UserModel, UserModelEventType>.Instance.SoundEnabled)
+        if (UserModel.Instance.SoundEnabled)
         {
             m_SoundSource.PlayOneShot(Resources.Load<AudioClip>("Audios/" + AudioSubFolderName.Sound + "/" + name));
         }
@@ -46,7 +46,7 @@ public class AudioManager
 
     private void MusicUpdateHandler(IEventListener<UserModelEventType> target, object args)
     {
-        if (Model<UserModel, UserModelEventType>.Instance.MusicEnabled && !m_IsBgmPause)
+        if (UserModel.Instance.MusicEnabled && !m_IsBgmPause)
         {
             m_BgmSource.UnPause();
         }

@@ -92,15 +92,15 @@ public class AlertPanel : Panel
                 m_VideoBtnGo.SetActive(true);
                 m_PayBtnGo.SetActive(false);
                 m_BtnLayout.cellSize = VideoBtnLayoutSize;
-                if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+                if (AdModel.Instance.HasCache())
                 {
                     m_VideoImageGo.SetActive(true);
                     m_LoadingGo.SetActive(false);
                 }
                 else
                 {
-                    Model<AdModel, AdModelEventType>.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
-                    Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+                    AdModel.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+                    AdModel.Instance.PreLoadAd();
                     m_VideoImageGo.SetActive(false);
                     m_LoadingGo.SetActive(true);
                 }
@@ -125,7 +125,7 @@ public class AlertPanel : Panel
 
     private void VideoCacheCompleteHandler ( IEventListener<AdModelEventType> target, object args )
     {
-        if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (AdModel.Instance.HasCache())
         {
             m_VideoImageGo.SetActive(true);
             m_LoadingGo.SetActive(false);
@@ -163,7 +163,7 @@ public class AlertPanel : Panel
     protected override void RemoveEvent()
     {
         base.RemoveEvent();
-        Model<AdModel, AdModelEventType>.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+        AdModel.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
         UIEventListener.Get(m_CancelBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(m_SureBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(m_VideoBtnGo, "Click_MapDown").onClick = null;
@@ -218,9 +218,9 @@ public class AlertPanel : Panel
 
     private void VideoClickHandler(PointerEventData eData)
     {
-        if (!Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (!AdModel.Instance.HasCache())
         {
-            Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+            AdModel.Instance.PreLoadAd();
             return;
         }
         if (m_SureCallback != null)

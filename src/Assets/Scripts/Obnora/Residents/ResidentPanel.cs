@@ -23,7 +23,7 @@ public class ResidentPanel : WindowPanel
     public override void Open(object[] args = null)
     {
         base.Open(args);
-        RiskerModel riskerModel = Model<RiskerModel, RiskerModelEvent>.Instance;
+        RiskerModel riskerModel = RiskerModel.Instance;
         List<RiskerVo> residents = riskerModel.GetResidentList().Select(riskerModel.GetRisker).ToList();
         m_ScrollView.Clear();
         foreach (var vo in residents)

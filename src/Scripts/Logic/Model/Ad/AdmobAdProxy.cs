@@ -100,7 +100,7 @@ public class AdmobAdProxy:BaseAdProxy
 
     public void HandleRewardedAdOpening(object sender, System.EventArgs args)
     {
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.ShowVideoSucceeded);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.ShowVideoSucceeded);
 
     }
 

@@ -23,7 +23,7 @@ public class BaseAdProxy : EventListener<AdProxyEventType>, IAdProxy, IEventList
     {
         m_AdStageType = type;
         m_IsPlaying = true;
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.TryToPlayVideo);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.TryToPlayVideo);
     }
 
     protected virtual void CallEvent(AdProxyEventType eType)
@@ -50,7 +50,7 @@ public class BaseAdProxy : EventListener<AdProxyEventType>, IAdProxy, IEventList
     }
     protected virtual void CallComplete()
     {
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.ShowVideoComplete);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.ShowVideoComplete);
         Singleton<UIManager>.Instance.Close(typeof(LoadingMaskPanel));
         m_IsPlaying = false;
         if (!Singleton<UIManager>.Instance.IsPauseTime())
@@ -65,14 +65,14 @@ public class BaseAdProxy : EventListener<AdProxyEventType>, IAdProxy, IEventList
     protected virtual void CallInvalid()
     {
         Singleton<LogMgr>.Instance.LogWarning("播放广告无效", m_Lo.PlatformType.ToString(), m_Lo.Parser);
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.NoneVideo);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.NoneVideo);
         m_IsPlaying = false;
         DispatchEvent(AdProxyEventType.Invalid, this);
     }
 
     protected virtual void CallCancel()
     {
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.ShowVideoFailed);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.ShowVideoFailed);
         Singleton<UIManager>.Instance.Close(typeof(LoadingMaskPanel));
         m_IsPlaying = false;
         if (!Singleton<UIManager>.Instance.IsPauseTime())

@@ -70,7 +70,7 @@ public class PangolinAdProxy : BaseAdProxy, ByteDance.Union.IRewardVideoAdListen
     }
     public void OnAdShow()
     {
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.ShowVideoSucceeded);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.ShowVideoSucceeded);
     }
 
     public void OnAdVideoBarClick()

@@ -38,7 +38,7 @@ public class TaskModel : Model<TaskModel, TaskModelEvent>
         m_Progress[id] = GetProgress(id) + value;
         if (m_Progress[id] >= TaskConfigLO.Dictionary[id].Target)
         {
-            Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.TaskComplete);
+            NetRecordModel.Instance.RecordEvent(AnalyzeEventType.TaskComplete);
         }
         DispatchEvent(TaskModelEvent.Update);
     }

@@ -44,13 +44,13 @@ public class DebugPanel : Panel
 
     private void AddGoldAndResearch()
     {
-        Model<WalletModel, WalletModelEvent>.Instance.Gold += 10000;
-        Model<WalletModel, WalletModelEvent>.Instance.Research += 10000;
+        WalletModel.Instance.Gold += 10000;
+        WalletModel.Instance.Research += 10000;
     }
 
     private void UnLockRandomPart()
     {
-        var mapVo = Model<MapModel,MapModelEventType>.Instance.MapVo;
+        var mapVo = MapModel.Instance.MapVo;
         var list = mapVo.MapParts.ToList();
         for (int i = list.Count-1; i >=0; i--)
         {
@@ -64,15 +64,15 @@ public class DebugPanel : Panel
         {
             list.Sort(RandomUtils.RandomSort);
             var target = list[0];
-            Model<MapModel,MapModelEventType>.Instance.RefreshPart(target,MapPartType.Enabled,true);
-            Model<MapModel, MapModelEventType>.Instance.DispatchEvent(MapModelEventType.MapPartChange, null);
+            MapModel.Instance.RefreshPart(target,MapPartType.Enabled,true);
+            MapModel.Instance.DispatchEvent(MapModelEventType.MapPartChange, null);
         }
     }
 
     private void CreateWild()
     {
-        var day = Model<UserModel,UserModelEventType>.Instance.PassDay;
-        Model<WildEnemyModel,WildEnemyModelEvent>.Instance.SpawnWildEnemy(day);
+        var day = UserModel.Instance.PassDay;
+        WildEnemyModel.Instance.SpawnWildEnemy(day);
     }
 
 
@@ -88,7 +88,7 @@ public class DebugPanel : Panel
 
     private void ResidentLevelUp()
     {
-        List<long> residentList = Model<RiskerModel, RiskerModelEvent>.Instance.GetResidentList();
+        List<long> residentList = RiskerModel.Instance.GetResidentList();
         if (residentList != null && residentList.Count > 0)
         {
             for (int i = 0; i < residentList.Count; i++)

@@ -42,7 +42,7 @@ public class PayStorePanel : WindowPanel
 
     private void BuyItem(PayItemType type)
     {
-        Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.AskToPayItem);
+        NetRecordModel.Instance.RecordEvent(AnalyzeEventType.AskToPayItem);
         Billing.Store.Purchase(type.ToString(), isPaid => PayResultHandler(type, isPaid));
     }
 
@@ -50,13 +50,13 @@ public class PayStorePanel : WindowPanel
     {
         if (isPaid)
         {
-            Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.PayItemSucceed);
-            Model<UserModel, UserModelEventType>.Instance.AddPayInfo(type);
+            NetRecordModel.Instance.RecordEvent(AnalyzeEventType.PayItemSucceed);
+            UserModel.Instance.AddPayInfo(type);
             Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("PayStorePanel_PaySucceed"));
         }
         else
         {
-            Model<NetRecordModel, NetRecordModelEventType>.Instance.RecordEvent(AnalyzeEventType.PayItemFailed);
+            NetRecordModel.Instance.RecordEvent(AnalyzeEventType.PayItemFailed);
             Singleton<PopMgr>.Instance.Show(LaMgr.GetLa("PayStorePanel_PayFailed"));
         }
     }

@@ -56,7 +56,7 @@ public class SettingPanel : Panel
         Refresh();
 
 
-        m_VerstionText.text = "Version: Beta "+ Application.version +"(" + Model<UserModel,UserModelEventType>.Instance.AppPlatformType +")";
+        m_VerstionText.text = "Version: Beta "+ Application.version +"(" + UserModel.Instance.AppPlatformType +")";
     }
 
     private void Refresh()
@@ -104,19 +104,19 @@ public class SettingPanel : Panel
 
     private void SoundUpdateHandler(IEventListener<UserModelEventType> target, object args = null)
     {
-        this.m_MusicSelectImg.gameObject.SetActive(Model<UserModel, UserModelEventType>.Instance.MusicEnabled);
-        this.m_SoundSelectImg.gameObject.SetActive(Model<UserModel, UserModelEventType>.Instance.SoundEnabled);
+        this.m_MusicSelectImg.gameObject.SetActive(UserModel.Instance.MusicEnabled);
+        this.m_SoundSelectImg.gameObject.SetActive(UserModel.Instance.SoundEnabled);
 
     }
 
     private void ClickMusicBtnHandler(PointerEventData eData)
     {
-        Model<UserModel, UserModelEventType>.Instance.MusicEnabled = !Model<UserModel, UserModelEventType>.Instance.MusicEnabled;
+        UserModel.Instance.MusicEnabled = !UserModel.Instance.MusicEnabled;
     }
 
     private void ClickSoundBtnHandler(PointerEventData eData)
     {
-        Model<UserModel, UserModelEventType>.Instance.SoundEnabled = !Model<UserModel, UserModelEventType>.Instance.SoundEnabled;
+        UserModel.Instance.SoundEnabled = !UserModel.Instance.SoundEnabled;
     }
 
     private void ClickSaveBtnHandler(PointerEventData eData)
@@ -182,8 +182,8 @@ public class SettingPanel : Panel
 
     protected override void AddEvent()
     {
-        Model<UserModel, UserModelEventType>.Instance.AddEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
-        Model<UserModel, UserModelEventType>.Instance.AddEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
+        UserModel.Instance.AddEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
+        UserModel.Instance.AddEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
         UIEventListener.Get(this.m_CloseBg, "Close_Page").onClick = this.CloseClickHandler;
         UIEventListener.Get(this.m_CloseBtn.gameObject, "Close_Page").onClick = this.CloseClickHandler;
         UIEventListener.Get(this.m_MusicBtnGo, "Click_MapDown").onClick = this.ClickMusicBtnHandler;
@@ -196,8 +196,8 @@ public class SettingPanel : Panel
     }
     protected override void RemoveEvent()
     {
-        Model<UserModel, UserModelEventType>.Instance.RemoveEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
-        Model<UserModel, UserModelEventType>.Instance.RemoveEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
+        UserModel.Instance.RemoveEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
+        UserModel.Instance.RemoveEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
         UIEventListener.Get(this.m_CloseBg, "Click_MapDown").onClick = null;
         UIEventListener.Get(this.m_CloseBtn.gameObject, "Click_MapDown").onClick = null;
         UIEventListener.Get(this.m_MusicBtnGo, "Click_MapDown").onClick = null;

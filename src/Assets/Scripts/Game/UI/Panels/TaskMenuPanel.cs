@@ -24,7 +24,7 @@ public class TaskMenuPanel : Panel
 
     private void Refresh()
     {
-        TaskVoData taskVo = Model<TaskModel, TaskModelEvent>.Instance.GetAnyProgressTask();
+        TaskVoData taskVo = TaskModel.Instance.GetAnyProgressTask();
         if (taskVo != null)
         {
             m_NameText.text = taskVo.Lo.Name;
@@ -51,12 +51,12 @@ public class TaskMenuPanel : Panel
     protected override void AddEvent()
     {
         base.AddEvent();
-        Model<TaskModel, TaskModelEvent>.Instance.AddEventListener(TaskModelEvent.Update, UpdateHandler);
+        TaskModel.Instance.AddEventListener(TaskModelEvent.Update, UpdateHandler);
     }
 
     protected override void RemoveEvent()
     {
-        Model<TaskModel, TaskModelEvent>.Instance.RemoveEventListener(TaskModelEvent.Update, UpdateHandler);
+        TaskModel.Instance.RemoveEventListener(TaskModelEvent.Update, UpdateHandler);
         base.RemoveEvent();
     }
 

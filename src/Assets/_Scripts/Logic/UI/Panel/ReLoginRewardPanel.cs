@@ -72,9 +72,9 @@ public class ReLoginRewardPanel : Panel
     {
         string desc = "";
         //超出了付费最大，只可以领取最高时
-        if (m_PassTime > Model<UserModel, UserModelEventType>.Instance.GetReLoginMaxTime())
+        if (m_PassTime > UserModel.Instance.GetReLoginMaxTime())
         {
-            m_PassTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginMaxTime();
+            m_PassTime = UserModel.Instance.GetReLoginMaxTime();
             desc += ">";
         }
         int hour = Mathf.FloorToInt(m_PassTime) / 3600;
@@ -91,9 +91,9 @@ public class ReLoginRewardPanel : Panel
         desc1 = StringUtils.ReplaceStr(desc1, "%time%", desc);
         m_DescText.text = desc1;
 
-        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
-            float freeTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginFreeMaxTime();
+            float freeTime = UserModel.Instance.GetReLoginFreeMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
             string desc2 = LaMgr.GetLa("ReLoginRewardPanel_CurMaxTimeDesc");
             desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
@@ -106,12 +106,12 @@ public class ReLoginRewardPanel : Panel
 
             m_Factor = 1;
         }
-        else if (Model<UserModel, UserModelEventType>.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
+        else if (UserModel.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
         {
             //运营补偿，使用运营补偿的倍数
-            m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+            m_Factor = UserModel.Instance.GetReLoginRewardPayFactor();
 
-            float payTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginPayMaxTime();
+            float payTime = UserModel.Instance.GetReLoginPayMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
             string desc2 = LaMgr.GetLa("ReLoginRewardPanel_PayStateDesc");
             desc2 = StringUtils.ReplaceStr(desc2, "%factor%", m_Factor.ToString());
@@ -125,14 +125,14 @@ public class ReLoginRewardPanel : Panel
         }
         else
         {
-            float freeTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginFreeMaxTime();
+            float freeTime = UserModel.Instance.GetReLoginFreeMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
             string desc2 = LaMgr.GetLa("ReLoginRewardPanel_AdMaxTimeDesc");
             desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
-            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor().ToString());
+            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
             m_FreeDescText.text = desc2;
             m_Factor = 1;
-            if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.Android_CN)
+            if (UserModel.Instance.AppPlatformType == AppPlatformType.Android_CN)
             {
                 m_PayDescText.enabled = false;
                 m_GetRewardTextGo.SetActive(false);
@@ -140,19 +140,19 @@ public class ReLoginRewardPanel : Panel
             }
             else
             {
-                float payTime = Model<UserModel, UserModelEventType>.Instance.GetReLoginPayMaxTime();
+                float payTime = UserModel.Instance.GetReLoginPayMaxTime();
                 int maxHour1 = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
                 string desc21 = LaMgr.GetLa("ReLoginRewardPanel_WantPayDesc");
                 desc21 = StringUtils.ReplaceStr(desc21, "%minhour%", maxHour.ToString());
                 desc21 = StringUtils.ReplaceStr(desc21, "%maxhour%", maxHour1.ToString());
-                desc21 = StringUtils.ReplaceStr(desc21, "%factor%", Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor().ToString());
+                desc21 = StringUtils.ReplaceStr(desc21, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
                 m_PayDescText.text = desc21;
                 m_PayDescText.enabled = true;
                 m_GetRewardTextGo.SetActive(false);
                 m_PayBtnGo.gameObject.SetActive(true);
             }
 
-            if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+            if (AdModel.Instance.HasCache())
             {
                 m_VideoImageGo.SetActive(true);
                 m_LoadingGo.SetActive(false);
@@ -160,14 +160,14 @@ public class ReLoginRewardPanel : Panel
             else
             {
                 //请求广告
-                Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+                AdModel.Instance.PreLoadAd();
                 m_VideoImageGo.SetActive(false);
                 m_LoadingGo.SetActive(true);
-                Model<AdModel, AdModelEventType>.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+                AdModel.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
             }
         }
 
-        RewardList rewardObj = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards();
+        RewardList rewardObj = UserModel.Instance.GetReLoginRewards();
         if (rewardObj != null)
         {
             m_GoldValueText.text = StringUtils.GetSimpleValue(rewardObj.GetAmount(RewardType.Gold, m_Factor), true, false);
@@ -185,7 +185,7 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     private void VideoCacheCompleteHandler(IEventListener<AdModelEventType> target, object args)
     {
-        if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (AdModel.Instance.HasCache())
         {
             m_VideoImageGo.SetActive(true);
             m_LoadingGo.SetActive(false);
@@ -210,7 +210,7 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     protected override void AddEvent()
     {
-        Model<UserModel, UserModelEventType>.Instance.AddEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
+        UserModel.Instance.AddEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
         UIEventListener.Get(m_VideoBtnGo, "Click_MapDown").onClick = ClickPlayVideoHandler;
         UIEventListener.Get(m_PayBtnGo, "Click_MapDown").onClick = ClickPayHandler;
         UIEventListener.Get(m_CloseBtn, "Close_Page").onClick = CloseClickHandler;
@@ -218,8 +218,8 @@ public class ReLoginRewardPanel : Panel
 
     protected override void RemoveEvent()
     {
-        Model<UserModel, UserModelEventType>.Instance.RemoveEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
-        Model<AdModel, AdModelEventType>.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+        UserModel.Instance.RemoveEventListener(UserModelEventType.PayInfoUpdate, PayInfoUpdateHandler);
+        AdModel.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
         UIEventListener.Get(m_VideoBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(m_PayBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(m_CloseBtn, "Click_MapDown").onClick = null;
@@ -239,17 +239,17 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     private void ClickPlayVideoHandler(PointerEventData pData)
     {
-        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
             AdvertisingCallback(true, null);
             return;
         }
-        if (!Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (!AdModel.Instance.HasCache())
         {
-            Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+            AdModel.Instance.PreLoadAd();
             return;
         }
-        Model<AdModel, AdModelEventType>.Instance.PlayVideo(AdvertisingCallback, AdStageType.ReLoginReward, null);
+        AdModel.Instance.PlayVideo(AdvertisingCallback, AdStageType.ReLoginReward, null);
     }
 
     /// <summary>
@@ -257,9 +257,9 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     private void AdvertisingCallback(bool result, object args)
     {
-        if (Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards() != null&& result)
+        if (UserModel.Instance.GetReLoginRewards() != null&& result)
         {
-            m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+            m_Factor = UserModel.Instance.GetReLoginRewardPayFactor();
         }
         CloseClickHandler(null);
     }
@@ -268,17 +268,17 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     private void CloseClickHandler(PointerEventData pData)
     {
-        RewardList tempReward = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewards();
+        RewardList tempReward = UserModel.Instance.GetReLoginRewards();
         if (tempReward != null)
         {
             //由于运营补偿，领取时需要重新计算奖励
-            if (Model<UserModel, UserModelEventType>.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
+            if (UserModel.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
             {
-                m_Factor = Model<UserModel, UserModelEventType>.Instance.GetReLoginRewardPayFactor();
+                m_Factor = UserModel.Instance.GetReLoginRewardPayFactor();
             }
-            Model<UserModel, UserModelEventType>.Instance.AddOtherIncomeLog(tempReward.GetAmount(RewardType.Gold, m_Factor));
-            Model<UserModel, UserModelEventType>.Instance.AddOtherResearchRewardLog(tempReward.GetAmount(RewardType.Research, m_Factor));
-            Model<UserModel, UserModelEventType>.Instance.WritReLoginRewards(m_Factor, true);
+            UserModel.Instance.AddOtherIncomeLog(tempReward.GetAmount(RewardType.Gold, m_Factor));
+            UserModel.Instance.AddOtherResearchRewardLog(tempReward.GetAmount(RewardType.Research, m_Factor));
+            UserModel.Instance.WritReLoginRewards(m_Factor, true);
         }
         Singleton<UIManager>.Instance.Close(base.GetType(), false);
     }

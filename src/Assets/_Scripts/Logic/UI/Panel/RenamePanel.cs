@@ -48,7 +48,7 @@ public class RenamePanel : Panel
             m_DefaultName.text = temp.Name;
             m_InputText.ActivateInputField();
         }
-        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
             m_SureBtn.gameObject.SetActive(true);
             m_VideoBtn.gameObject.SetActive(false);
@@ -101,7 +101,7 @@ public class RenamePanel : Panel
 
         RiskerActor temp = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
         if (temp == null) return;
-        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)//pc恢复直接的功能
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)//pc恢复直接的功能
         {
             AdvertisingCallback(true,null);
         }
@@ -118,7 +118,7 @@ public class RenamePanel : Panel
     
     private void AlertSureHandler(object[] args)
     {
-        Model<AdModel, AdModelEventType>.Instance.PlayVideo(AdvertisingCallback, AdStageType.Rename, null);
+        AdModel.Instance.PlayVideo(AdvertisingCallback, AdStageType.Rename, null);
     }
 
     private void AdvertisingCallback(bool result, object args)

@@ -58,7 +58,7 @@ public class BattleResultPanel : Panel
 
     private void Refresh()
     {
-        if (Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
             m_DescText.text = LaMgr.GetLa("BattleResultPanel_PC_DescText");
             m_VideoImageGo.SetActive(false);
@@ -73,17 +73,17 @@ public class BattleResultPanel : Panel
             m_DescText.text = descText;
             m_GetRewardTextGo.SetActive(false);
 
-            if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+            if (AdModel.Instance.HasCache())
             {
                 m_VideoImageGo.SetActive(true);
                 m_LoadingGo.SetActive(false);
             }
             else
             {
-                Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+                AdModel.Instance.PreLoadAd();
                 m_VideoImageGo.SetActive(false);
                 m_LoadingGo.SetActive(true);
-                Model<AdModel, AdModelEventType>.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+                AdModel.Instance.AddEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
 
             }
         }
@@ -95,7 +95,7 @@ public class BattleResultPanel : Panel
 
     private void VideoCacheCompleteHandler ( IEventListener<AdModelEventType> target, object args )
     {
-        if (Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (AdModel.Instance.HasCache())
         {
             m_VideoImageGo.SetActive(true);
             m_LoadingGo.SetActive(false);
@@ -161,7 +161,7 @@ public class BattleResultPanel : Panel
 
     protected override void RemoveEvent()
     {
-        Model<AdModel, AdModelEventType>.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
+        AdModel.Instance.RemoveEventListener(AdModelEventType.Cached, VideoCacheCompleteHandler);
         UIEventListener.Get(m_VideoBtn.gameObject, "Click_MapDown").onClick = null;
         UIEventListener.Get(m_CloseBtn, "Click_MapDown").onClick              = null;
         base.RemoveEvent();
@@ -170,18 +170,18 @@ public class BattleResultPanel : Panel
     private void ClickPlayVideoHandler(PointerEventData pData)
     {
 
-        if(Model<UserModel, UserModelEventType>.Instance.AppPlatformType == AppPlatformType.PC)
+        if(UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
             AdvertisingCallback(true, null);
             return;
         }
-        if (!Model<AdModel, AdModelEventType>.Instance.HasCache())
+        if (!AdModel.Instance.HasCache())
         {
-            Model<AdModel, AdModelEventType>.Instance.PreLoadAd();
+            AdModel.Instance.PreLoadAd();
             return;
         }
 
-        Model<AdModel, AdModelEventType>.Instance.PlayVideo(AdvertisingCallback, m_AdStageType, null);
+        AdModel.Instance.PlayVideo(AdvertisingCallback, m_AdStageType, null);
     }
 
     private void AdvertisingCallback(bool result, object args)
@@ -199,9 +199,9 @@ public class BattleResultPanel : Panel
         if (m_Rewards != null)
         {
             float goldAmount = m_Rewards.GetAmount(RewardType.Gold, m_Factor);
-            Model<UserModel, UserModelEventType>.Instance.AddOtherIncomeLog(goldAmount);
+            UserModel.Instance.AddOtherIncomeLog(goldAmount);
             float researchAmount = m_Rewards.GetAmount(RewardType.Research, m_Factor);
-            Model<UserModel, UserModelEventType>.Instance.AddOtherResearchRewardLog(researchAmount);
+            UserModel.Instance.AddOtherResearchRewardLog(researchAmount);
 
             m_Rewards.PopRewards(m_Factor, true);
             m_Rewards.WriteIn(m_Actors, m_Factor, false, true);

@@ -83,7 +83,7 @@ public class DebugTests : GameTest
         Open<DebugPanel>();
         Click("ElmBtn0");
         Click("ElmBtn3");
-        Assert.Equal(Singleton<UserCacheMananger>.Instance.GetFileBytes(), GUIUtility.systemCopyBuffer);
+        Assert.Equal(Singleton<UserCacheManager>.Instance.GetFileBytes(), GUIUtility.systemCopyBuffer);
         Assert.Equal(10500, (int)SavedFile()["WalletModel"]["Gold"]);
         Assert.Equal("存档已复制到剪贴板.", PopMessage);
     }

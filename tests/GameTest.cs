@@ -104,7 +104,7 @@ public abstract class GameTest : IDisposable
 
     protected static JObject SavedFile()
     {
-        return JObject.Parse(Singleton<UserCacheMananger>.Instance.GetFileBytes());
+        return JObject.Parse(Singleton<UserCacheManager>.Instance.GetFileBytes());
     }
 
     protected static T Unit<T>(long id) where T : class, IUnit

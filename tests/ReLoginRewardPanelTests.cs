@@ -34,7 +34,7 @@ public class ReLoginRewardPanelTests : GameTest
         Assert.Equal("You were away for 1h30min. Your town kept working:", TextOf("DescText"));
         Click("CloseBtn");
         Assert.Equal(500 + 900, WalletModel.Instance.Gold);
-        User.WritReLoginRewards(2, false);
+        User.WriteReLoginRewards(2, false);
         Assert.Equal(500 + 900, WalletModel.Instance.Gold);
         Assert.Equal(500 + 900, (int)SavedFile()["WalletModel"]["Gold"]);
 

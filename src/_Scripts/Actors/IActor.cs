@@ -41,7 +41,7 @@ public interface IActor : IEventListener<ActorProType>, IUnit, IPoolInstance
 
     bool HasBuffTag (string tag);
     bool HasBuffBaseId (int baseId);
-    int GetBuffOverly (int baseId);
+    int GetBuffOverlay (int baseId);
     void AddBuff (BuffVo vo, bool isRefreshPro = true);
     void RemoveBuff (BuffParser parser);
     void RemoveBuff (long id);
@@ -68,7 +68,7 @@ public interface IActor : IEventListener<ActorProType>, IUnit, IPoolInstance
     #endregion
 
     //业务
-    #region 角色往返エ作点的方法
+    #region 角色往返工作点的方法
 
     bool IsValidWorkRect (BuildProxy proxy);
     float GetWorkDistance (BuildProxy proxy);

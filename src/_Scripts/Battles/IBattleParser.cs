@@ -18,8 +18,8 @@ public interface IBattleParser : IEventListener<BattleEventType>, IPoolInstance
     /// <summary>
     /// 战局可能会暂时生命添加 或者移除角色 做到动态调整目标行动队伍
     /// </summary>
-    /// <param name="menbers"></param>
-    void ReMakeTeam (System.Collections.Generic.List<long> menbers);
+    /// <param name="members"></param>
+    void ReMakeTeam (System.Collections.Generic.List<long> members);
     void SetEnemyDead (long id);
     void SetFriendDead (long id);
     void BattleVictory ();

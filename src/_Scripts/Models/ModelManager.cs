@@ -22,7 +22,7 @@ public class ModelManager
 
     public void InitModelCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.Load();
+        Singleton<UserCacheManager>.Instance.Load();
         m_IsLoaded = true;
         foreach (var model in m_Models.ToArray())
         {
@@ -36,6 +36,6 @@ public class ModelManager
         {
             model.SaveCacheData();
         }
-        Singleton<UserCacheMananger>.Instance.Save();
+        Singleton<UserCacheManager>.Instance.Save();
     }
 }

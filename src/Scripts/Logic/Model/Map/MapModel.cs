@@ -12,7 +12,7 @@ public class MapModel : Model<MapModel, MapModelEventType>
 
     public override void InitModelCacheData()
     {
-        m_Vo = Singleton<UserCacheMananger>.Instance.GetData<MapVo>(ModelName);
+        m_Vo = Singleton<UserCacheManager>.Instance.GetData<MapVo>(ModelName);
         if (m_Vo.MapParts.Count == 0)
         {
             foreach (var item in MapPartConfigLO.Dictionary)
@@ -24,7 +24,7 @@ public class MapModel : Model<MapModel, MapModelEventType>
 
     public override void SaveCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Vo);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Vo);
     }
 
     public void RefreshPart(MapPartVo part, MapPartType type, bool isSave)

@@ -10,7 +10,7 @@ public class RiskerModel : Model<RiskerModel, RiskerModelEvent>
 
     public override void InitModelCacheData()
     {
-        m_Vo = Singleton<UserCacheMananger>.Instance.GetData<RiskerModelVo>(ModelName);
+        m_Vo = Singleton<UserCacheManager>.Instance.GetData<RiskerModelVo>(ModelName);
         m_Vo.Store = m_Vo.Store ?? new Dictionary<long, RiskerVo>();
         m_Vo.ResidentList = m_Vo.ResidentList ?? new List<long>();
         m_Vo.ImmigrantList = m_Vo.ImmigrantList ?? new List<RiskerVo>();
@@ -18,7 +18,7 @@ public class RiskerModel : Model<RiskerModel, RiskerModelEvent>
 
     public override void SaveCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Vo);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Vo);
     }
 
     public List<long> GetResidentList()

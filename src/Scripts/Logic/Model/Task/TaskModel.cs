@@ -9,12 +9,12 @@ public class TaskModel : Model<TaskModel, TaskModelEvent>
 
     public override void InitModelCacheData()
     {
-        m_Progress = Singleton<UserCacheMananger>.Instance.GetData<Dictionary<int, int>>(ModelName);
+        m_Progress = Singleton<UserCacheManager>.Instance.GetData<Dictionary<int, int>>(ModelName);
     }
 
     public override void SaveCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Progress);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Progress);
     }
 
     /// <summary>

@@ -15,14 +15,14 @@ public class UserModel : Model<UserModel, UserModelEventType>
 
     public override void InitModelCacheData()
     {
-        m_Vo = Singleton<UserCacheMananger>.Instance.GetData<UserVo>(ModelName);
+        m_Vo = Singleton<UserCacheManager>.Instance.GetData<UserVo>(ModelName);
         m_ReLoginPassTime = m_Vo.LastSaveTime > 0 ? DateTimeOffset.UtcNow.ToUnixTimeSeconds() - m_Vo.LastSaveTime : 0;
     }
 
     public override void SaveCacheData()
     {
         m_Vo.LastSaveTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Vo);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Vo);
     }
 
     public bool MusicEnabled
@@ -148,7 +148,7 @@ public class UserModel : Model<UserModel, UserModelEventType>
     /// <summary>
     /// 领取离线奖励, once: shown, written into the wallet, and with isSave the user file is saved at once
     /// </summary>
-    public void WritReLoginRewards(float factor, bool isSave)
+    public void WriteReLoginRewards(float factor, bool isSave)
     {
         RewardList rewards = GetReLoginRewards();
         if (rewards == null)

@@ -7,12 +7,12 @@ public class WalletModel : Model<WalletModel, WalletModelEvent>
 
     public override void InitModelCacheData()
     {
-        m_Vo = Singleton<UserCacheMananger>.Instance.GetData<WalletVo>(ModelName);
+        m_Vo = Singleton<UserCacheManager>.Instance.GetData<WalletVo>(ModelName);
     }
 
     public override void SaveCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Vo);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Vo);
     }
 
     public int Gold

@@ -9,12 +9,12 @@ public class WildEnemyModel : Model<WildEnemyModel, WildEnemyModelEvent>
 
     public override void InitModelCacheData()
     {
-        m_Vo = Singleton<UserCacheMananger>.Instance.GetData<WildEnemyModelVo>(ModelName);
+        m_Vo = Singleton<UserCacheManager>.Instance.GetData<WildEnemyModelVo>(ModelName);
     }
 
     public override void SaveCacheData()
     {
-        Singleton<UserCacheMananger>.Instance.SetData(ModelName, m_Vo);
+        Singleton<UserCacheManager>.Instance.SetData(ModelName, m_Vo);
     }
 
     public List<ActorVo> Enemies

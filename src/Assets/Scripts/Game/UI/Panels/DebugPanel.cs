@@ -79,7 +79,7 @@ public class DebugPanel : Panel
     private void CopyUserFile()
     {
         Singleton<ModelManager>.Instance.SaveModelCacheData();
-        string str = Singleton<UserCacheMananger>.Instance.GetFileBytes();
+        string str = Singleton<UserCacheManager>.Instance.GetFileBytes();
         TextEditor textEditor = new TextEditor { text = str };
         textEditor.OnFocus();
         textEditor.Copy();

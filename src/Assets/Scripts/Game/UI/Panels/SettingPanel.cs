@@ -12,7 +12,7 @@ public class SettingPanel : Panel
     private GameObject m_SoundBtnGo;
     private GameObject m_MusicSelectImg;
     private GameObject m_SoundSelectImg;
-    private Text m_VerstionText;
+    private Text m_VersionText;
     private GameButton m_SaveBtn;
     private GameButton m_LanguageBtn;
     private GameButton m_BackToMainBtn;
@@ -44,7 +44,7 @@ public class SettingPanel : Panel
         m_LanguageBtnFx = this.opLogicBase.GetComponent<BtnGrayFx>("LanguageBtn");
         m_BackToMainBtnGrayFx = this.opLogicBase.GetComponent<BtnGrayFx>("BackToMainBtn");
         
-        this.m_VerstionText = this.opLogicBase.GetComponent<Text>("VersionText");
+        this.m_VersionText = this.opLogicBase.GetComponent<Text>("VersionText");
         m_LanguageBtnText = this.opLogicBase.GetComponent<Text>("LanguageBtnText");
         this.m_MusicSelectImg = this.opLogicBase.GetGameObject("MusicSelectImg");
         this.m_SoundSelectImg = this.opLogicBase.GetGameObject("SoundSelectImg");
@@ -56,7 +56,7 @@ public class SettingPanel : Panel
         Refresh();
 
 
-        m_VerstionText.text = "Version: Beta "+ Application.version +"(" + UserModel.Instance.AppPlatformType +")";
+        m_VersionText.text = "Version: Beta "+ Application.version +"(" + UserModel.Instance.AppPlatformType +")";
     }
 
     private void Refresh()

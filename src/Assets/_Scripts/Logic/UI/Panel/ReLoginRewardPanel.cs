@@ -87,17 +87,17 @@ public class ReLoginRewardPanel : Panel
         {
             desc += minute + LaMgr.GetLa("Common_MinuteDesc");
         }
-        string desc1 = LaMgr.GetLa("ReLoginRewardPanel_DescText");
-        desc1 = StringUtils.ReplaceStr(desc1, "%time%", desc);
-        m_DescText.text = desc1;
+        string descText = LaMgr.GetLa("ReLoginRewardPanel_DescText");
+        descText = StringUtils.ReplaceStr(descText, "%time%", desc);
+        m_DescText.text = descText;
 
         if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
         {
             float freeTime = UserModel.Instance.GetReLoginFreeMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
-            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_CurMaxTimeDesc");
-            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
-            m_FreeDescText.text = desc2;
+            string freeDesc = LaMgr.GetLa("ReLoginRewardPanel_CurMaxTimeDesc");
+            freeDesc = StringUtils.ReplaceStr(freeDesc, "%hour%", maxHour.ToString());
+            m_FreeDescText.text = freeDesc;
             m_PayDescText.enabled = false;
             m_VideoImageGo.SetActive(false);
             m_LoadingGo.SetActive(false);
@@ -113,10 +113,10 @@ public class ReLoginRewardPanel : Panel
 
             float payTime = UserModel.Instance.GetReLoginPayMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
-            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_PayStateDesc");
-            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", m_Factor.ToString());
-            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
-            m_FreeDescText.text = desc2;
+            string freeDesc = LaMgr.GetLa("ReLoginRewardPanel_PayStateDesc");
+            freeDesc = StringUtils.ReplaceStr(freeDesc, "%factor%", m_Factor.ToString());
+            freeDesc = StringUtils.ReplaceStr(freeDesc, "%hour%", maxHour.ToString());
+            m_FreeDescText.text = freeDesc;
             m_PayDescText.enabled = false;
             m_VideoImageGo.SetActive(false);
             m_LoadingGo.SetActive(false);
@@ -127,10 +127,10 @@ public class ReLoginRewardPanel : Panel
         {
             float freeTime = UserModel.Instance.GetReLoginFreeMaxTime();
             int maxHour = Mathf.RoundToInt(TimeUtils.GetHour(freeTime));
-            string desc2 = LaMgr.GetLa("ReLoginRewardPanel_AdMaxTimeDesc");
-            desc2 = StringUtils.ReplaceStr(desc2, "%hour%", maxHour.ToString());
-            desc2 = StringUtils.ReplaceStr(desc2, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
-            m_FreeDescText.text = desc2;
+            string freeDesc = LaMgr.GetLa("ReLoginRewardPanel_AdMaxTimeDesc");
+            freeDesc = StringUtils.ReplaceStr(freeDesc, "%hour%", maxHour.ToString());
+            freeDesc = StringUtils.ReplaceStr(freeDesc, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
+            m_FreeDescText.text = freeDesc;
             m_Factor = 1;
             if (UserModel.Instance.AppPlatformType == AppPlatformType.Android_CN)
             {
@@ -141,12 +141,12 @@ public class ReLoginRewardPanel : Panel
             else
             {
                 float payTime = UserModel.Instance.GetReLoginPayMaxTime();
-                int maxHour1 = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
-                string desc21 = LaMgr.GetLa("ReLoginRewardPanel_WantPayDesc");
-                desc21 = StringUtils.ReplaceStr(desc21, "%minhour%", maxHour.ToString());
-                desc21 = StringUtils.ReplaceStr(desc21, "%maxhour%", maxHour1.ToString());
-                desc21 = StringUtils.ReplaceStr(desc21, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
-                m_PayDescText.text = desc21;
+                int payMaxHour = Mathf.RoundToInt(TimeUtils.GetHour(payTime));
+                string payDesc = LaMgr.GetLa("ReLoginRewardPanel_WantPayDesc");
+                payDesc = StringUtils.ReplaceStr(payDesc, "%minhour%", maxHour.ToString());
+                payDesc = StringUtils.ReplaceStr(payDesc, "%maxhour%", payMaxHour.ToString());
+                payDesc = StringUtils.ReplaceStr(payDesc, "%factor%", UserModel.Instance.GetReLoginRewardPayFactor().ToString());
+                m_PayDescText.text = payDesc;
                 m_PayDescText.enabled = true;
                 m_GetRewardTextGo.SetActive(false);
                 m_PayBtnGo.gameObject.SetActive(true);
@@ -268,19 +268,19 @@ public class ReLoginRewardPanel : Panel
     /// </summary>
     private void CloseClickHandler(PointerEventData pData)
     {
-        RewardList tempReward = UserModel.Instance.GetReLoginRewards();
-        if (tempReward != null)
+        RewardList rewards = UserModel.Instance.GetReLoginRewards();
+        if (rewards != null)
         {
             //由于运营补偿，领取时需要重新计算奖励
             if (UserModel.Instance.HasPayInfo(PayItemType.MoreOfflineReward))
             {
                 m_Factor = UserModel.Instance.GetReLoginRewardPayFactor();
             }
-            UserModel.Instance.AddOtherIncomeLog(tempReward.GetAmount(RewardType.Gold, m_Factor));
-            UserModel.Instance.AddOtherResearchRewardLog(tempReward.GetAmount(RewardType.Research, m_Factor));
-            UserModel.Instance.WritReLoginRewards(m_Factor, true);
+            UserModel.Instance.AddOtherIncomeLog(rewards.GetAmount(RewardType.Gold, m_Factor));
+            UserModel.Instance.AddOtherResearchRewardLog(rewards.GetAmount(RewardType.Research, m_Factor));
+            UserModel.Instance.WriteReLoginRewards(m_Factor, true);
         }
-        Singleton<UIManager>.Instance.Close(base.GetType(), false);
+        Singleton<UIManager>.Instance.Close(GetType(), false);
     }
 
     public override bool IsPauseTime

@@ -41,11 +41,11 @@ public class RenamePanel : Panel
     /// </summary>
     private void Refresh()
     {
-        RiskerActor temp = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
-        if (temp != null)
+        RiskerActor actor = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
+        if (actor != null)
         {
-            m_InputText.text = temp.Name;
-            m_DefaultName.text = temp.Name;
+            m_InputText.text = actor.Name;
+            m_DefaultName.text = actor.Name;
             m_InputText.ActivateInputField();
         }
         if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)
@@ -99,8 +99,8 @@ public class RenamePanel : Panel
 
         #endregion
 
-        RiskerActor temp = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
-        if (temp == null) return;
+        RiskerActor actor = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
+        if (actor == null) return;
         if (UserModel.Instance.AppPlatformType == AppPlatformType.PC)//pc恢复直接的功能
         {
             AdvertisingCallback(true,null);
@@ -108,7 +108,7 @@ public class RenamePanel : Panel
         else
         {
             string alertDesc = LaMgr.GetLa("Rename_Alert_AdDesc");
-            alertDesc = StringUtils.ReplaceStr(alertDesc, "%name%", temp.Name);
+            alertDesc = StringUtils.ReplaceStr(alertDesc, "%name%", actor.Name);
             alertDesc = StringUtils.ReplaceStr(alertDesc, "%newname%", ColorUtils.SetTextColor(name, UnityEngine.Color.green));
             AlertPanel.Alert(AlertPanelType.Video, alertDesc, UnityEngine.TextAnchor.MiddleCenter).AddSureHandler(AlertSureHandler);
         }
@@ -140,9 +140,9 @@ public class RenamePanel : Panel
                 return;
             }
             #endregion
-            RiskerActor temp = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
-            if (temp == null) return;
-            temp.Name = name;
+            RiskerActor actor = Singleton<MapManager>.Instance.GetUnit<RiskerActor>(m_ActorId);
+            if (actor == null) return;
+            actor.Name = name;
             CloseClickHandler(null);
         }
 
@@ -152,7 +152,7 @@ public class RenamePanel : Panel
     /// </summary>
     private void CloseClickHandler(PointerEventData eData)
     {
-        Singleton<UIManager>.Instance.Close(base.GetType(), false);
+        Singleton<UIManager>.Instance.Close(GetType(), false);
     }
     public override bool IsPauseTime
     {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// 存档: the user file, one JSON object with an entry per model name
 /// </summary>
-public class UserCacheMananger
+public class UserCacheManager
 {
     private const string FileName = "UserFile.json";
     private JObject m_Data = new JObject();

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public interface IActor : IEventListener<ActorProType>, IUnit, IPoolInstance
+public interface IActor : IEventListener<ActorProType>, IUnit
 {
     void Init (ActorVo vo);
     void UpdateSkin ();

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// 血条条形UI, 使用对象池, 用完记得<see cref="IPoolInstance.Recover"/>
 /// </summary>
-public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
+public class HpParserRect : IPoolInstance, ILateUpdate
 {
     private IUnit m_Unit;
     private GameObject m_Root;
@@ -29,7 +29,7 @@ public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
         if (m_Root == null)
         {
             var obj = Singleton<GameResMgr>.Instance.GetPrefab("ActorHpBar", PrefabSubFolderName.Actors);
-            m_Root = UnityEngine.Object.Instantiate(obj) as GameObject;
+            m_Root = UnityEngine.Object.Instantiate(obj);
         }
 
         if (m_Root != null)
@@ -61,7 +61,7 @@ public class HpParserRect : IPoolInstance, ILateUpdate, IMonoHandler
     //k: 血条更改
     public void UpdateHpInfo(IUnit unit, bool isInit)
     {
-        var rate = (float)unit.ProVo.Hp / (float)unit.ProVo.HpMax;
+        var rate = (float)unit.ProVo.Hp / unit.ProVo.HpMax;
 
         if (m_HpBar != null)
         {

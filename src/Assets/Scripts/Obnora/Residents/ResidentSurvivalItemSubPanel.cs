@@ -65,7 +65,6 @@ using UnityEngine.EventSystems;
                     default:
                         break;
                 }
-                ResidentProFactor proFactor = RiskerModel.Instance.ProFactor;
 
                 this.m_NameText.text = actor.Name;
                 this.m_LevelText.text = actor.Level.ToString();

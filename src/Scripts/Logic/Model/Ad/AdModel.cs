@@ -16,13 +16,12 @@ public class AdModel : Model<AdModel, AdModelEventType>
     {
         if (m_Proxys.Count <= 0)
         {
-            var enumerator = Player.AdProxyConfigLO.Dictionary.GetEnumerator();
-            while (enumerator.MoveNext())
+            foreach (var item in Player.AdProxyConfigLO.Dictionary)
             {
-                if (enumerator.Current.Value.PlatformType == UserModel.Instance.AppPlatformType)
+                if (item.Value.PlatformType == UserModel.Instance.AppPlatformType)
                 {
-                    IAdProxy proxy = Singleton<SystemManager>.Instance.GetInstance(enumerator.Current.Value.Parser) as IAdProxy;
-                    proxy.Init(enumerator.Current.Value);
+                    IAdProxy proxy = Singleton<SystemManager>.Instance.GetInstance(item.Value.Parser) as IAdProxy;
+                    proxy.Init(item.Value);
                     proxy.AddEventListener(AdProxyEventType.Complete, PlayCompleteEventHandler);
                     proxy.AddEventListener(AdProxyEventType.Invalid, PlayInvalidEventHandler);
                     proxy.AddEventListener(AdProxyEventType.Cancel, PlayCancelEventHandler);
@@ -30,8 +29,6 @@ public class AdModel : Model<AdModel, AdModelEventType>
                     m_Proxys.Add(proxy);
                 }
             }
-
-            enumerator.Dispose();
 
             if (m_Proxys.Count > 0)
             {

@@ -1,4 +1,4 @@
-public class BaseAdProxy : EventListener<AdProxyEventType>, IAdProxy, IEventListener<AdProxyEventType>, System.IComparable<IAdProxy>
+public class BaseAdProxy : EventListener<AdProxyEventType>, IAdProxy, System.IComparable<IAdProxy>
 {
     protected Player.AdProxyConfigLO m_Lo;
     protected bool m_IsPlaying;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 public class RiskerModel : Model<RiskerModel, RiskerModelEvent>
 {
     private RiskerModelVo m_Vo;
-    private readonly ResidentProFactor m_ProFactor = new ResidentProFactor();
 
     public override void InitModelCacheData()
     {
@@ -29,10 +28,5 @@ public class RiskerModel : Model<RiskerModel, RiskerModelEvent>
     public RiskerVo GetRisker(long id)
     {
         return m_Vo.Store[id];
-    }
-
-    public ResidentProFactor ProFactor
-    {
-        get { return m_ProFactor; }
     }
 }

@@ -116,13 +116,13 @@ public class DebugPanel : Panel
     {
         base.AddEvent();
         UIEventListener.Get(m_CloseBg, "Click_MapDown").onClick = CloseClickHandler;
-        UIEventListener.Get(m_CloseBtn.gameObject, "Click_MapDown").onClick = CloseClickHandler;
+        UIEventListener.Get(m_CloseBtn, "Click_MapDown").onClick = CloseClickHandler;
     }
 
     protected override void RemoveEvent()
     {
         UIEventListener.Get(m_CloseBg, "Click_MapDown").onClick = null;
-        UIEventListener.Get(m_CloseBtn.gameObject, "Click_MapDown").onClick = null;
+        UIEventListener.Get(m_CloseBtn, "Click_MapDown").onClick = null;
         base.RemoveEvent();
     }
 

@@ -104,8 +104,8 @@ public class SettingPanel : Panel
 
     private void SoundUpdateHandler(IEventListener<UserModelEventType> target, object args = null)
     {
-        this.m_MusicSelectImg.gameObject.SetActive(UserModel.Instance.MusicEnabled);
-        this.m_SoundSelectImg.gameObject.SetActive(UserModel.Instance.SoundEnabled);
+        this.m_MusicSelectImg.SetActive(UserModel.Instance.MusicEnabled);
+        this.m_SoundSelectImg.SetActive(UserModel.Instance.SoundEnabled);
 
     }
 
@@ -185,7 +185,7 @@ public class SettingPanel : Panel
         UserModel.Instance.AddEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
         UserModel.Instance.AddEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
         UIEventListener.Get(this.m_CloseBg, "Close_Page").onClick = this.CloseClickHandler;
-        UIEventListener.Get(this.m_CloseBtn.gameObject, "Close_Page").onClick = this.CloseClickHandler;
+        UIEventListener.Get(this.m_CloseBtn, "Close_Page").onClick = this.CloseClickHandler;
         UIEventListener.Get(this.m_MusicBtnGo, "Click_MapDown").onClick = this.ClickMusicBtnHandler;
         UIEventListener.Get(this.m_SoundBtnGo, "Click_MapDown").onClick = this.ClickSoundBtnHandler;
         UIEventListener.Get(this.m_SaveBtn.gameObject, "Click_MapDown").onClick = this.ClickSaveBtnHandler;
@@ -199,7 +199,7 @@ public class SettingPanel : Panel
         UserModel.Instance.RemoveEventListener(UserModelEventType.MusicEnabledUpdate, SoundUpdateHandler);
         UserModel.Instance.RemoveEventListener(UserModelEventType.SoundEnabledUpdate, SoundUpdateHandler);
         UIEventListener.Get(this.m_CloseBg, "Click_MapDown").onClick = null;
-        UIEventListener.Get(this.m_CloseBtn.gameObject, "Click_MapDown").onClick = null;
+        UIEventListener.Get(this.m_CloseBtn, "Click_MapDown").onClick = null;
         UIEventListener.Get(this.m_MusicBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(this.m_SoundBtnGo, "Click_MapDown").onClick = null;
         UIEventListener.Get(this.m_SaveBtn.gameObject, "Click_MapDown").onClick = null;

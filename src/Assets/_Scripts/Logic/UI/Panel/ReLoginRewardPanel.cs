@@ -102,7 +102,7 @@ public class ReLoginRewardPanel : Panel
             m_VideoImageGo.SetActive(false);
             m_LoadingGo.SetActive(false);
             m_GetRewardTextGo.SetActive(true);
-            m_PayBtnGo.gameObject.SetActive(false);
+            m_PayBtnGo.SetActive(false);
 
             m_Factor = 1;
         }
@@ -121,7 +121,7 @@ public class ReLoginRewardPanel : Panel
             m_VideoImageGo.SetActive(false);
             m_LoadingGo.SetActive(false);
             m_GetRewardTextGo.SetActive(true);
-            m_PayBtnGo.gameObject.SetActive(false);
+            m_PayBtnGo.SetActive(false);
         }
         else
         {
@@ -136,7 +136,7 @@ public class ReLoginRewardPanel : Panel
             {
                 m_PayDescText.enabled = false;
                 m_GetRewardTextGo.SetActive(false);
-                m_PayBtnGo.gameObject.SetActive(false);
+                m_PayBtnGo.SetActive(false);
             }
             else
             {
@@ -149,7 +149,7 @@ public class ReLoginRewardPanel : Panel
                 m_PayDescText.text = payDesc;
                 m_PayDescText.enabled = true;
                 m_GetRewardTextGo.SetActive(false);
-                m_PayBtnGo.gameObject.SetActive(true);
+                m_PayBtnGo.SetActive(true);
             }
 
             if (AdModel.Instance.HasCache())

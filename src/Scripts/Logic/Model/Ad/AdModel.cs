@@ -125,8 +125,7 @@ public class AdModel : Model<AdModel, AdModelEventType>
         }
         else
         {
-            m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
-            m_AdvertisingCallback = null;
+            AnswerPlay(false);
             // 再次发起拉取
             PreLoadAd();
         }
@@ -146,20 +145,27 @@ public class AdModel : Model<AdModel, AdModelEventType>
     void PlayCompleteEventHandler(IEventListener<AdProxyEventType> target, object args)
     {
         Singleton<TimerHeap>.Instance.CallLaterForce(PreLoadAd);
-        m_AdvertisingCallback?.Invoke(true, m_AdvertisingArgs);
-        m_AdvertisingCallback = null;
+        AnswerPlay(true);
     }
 
     void PlayInvalidEventHandler(IEventListener<AdProxyEventType> target, object args)
     {
-        m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
-        m_AdvertisingCallback = null;
+        AnswerPlay(false);
     }
 
     void PlayCancelEventHandler(IEventListener<AdProxyEventType> target, object args)
     {
-        m_AdvertisingCallback?.Invoke(false, m_AdvertisingArgs);
+        AnswerPlay(false);
+    }
+
+    /// <summary>
+    /// 回调本次播放结果: the callback is taken off before it runs, so it may ask for the next play
+    /// </summary>
+    private void AnswerPlay(bool result)
+    {
+        var callback = m_AdvertisingCallback;
         m_AdvertisingCallback = null;
+        callback?.Invoke(result, m_AdvertisingArgs);
     }
 
     private void CachedEventHandler(IEventListener<AdProxyEventType> target, object args)

@@ -94,7 +94,11 @@ public abstract class GameTest : IDisposable
 
     protected static string PopMessage
     {
-        get { return Pop != null ? Pop.GetComponent<Text>().text : null; }
+        get
+        {
+            Transform pop = Pop;
+            return pop != null ? pop.GetComponent<Text>().text : null;
+        }
     }
 
     protected static bool MusicPlaying
